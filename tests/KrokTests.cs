@@ -1,0 +1,107 @@
+using Xunit;
+
+namespace Rodokmen2.Tests
+{
+  public class KrokTests
+  {
+    [Fact]
+    public void KazdyKrokSeVraciAZnovuProvede()
+    {
+      FormRP formRP;
+      FormChild fc = Pomocnik.NovyStrom( out formRP );
+      bool rychlaZmena = Registry.poVlozeniRychlaZmena;
+      Registry.poVlozeniRychlaZmena = false;
+      try
+      {
+        Datab db = fc.databaze;
+        db.NovyClovek( Pohlavi.muz, 400, 400, -1, -1, fc.panel, fc.nastaveni, false );
+        db[0].Oznaceno = true;
+        db[0].NovyPartner();
+        db.OdznacitKrome( 0 );
+        db[0].NovySyn();
+        db.OdznacitKrome( 0 );
+        db[0].NovaDcera();
+        db.KontrolaPozice();
+        string zaklad = Pomocnik.Stav( db );
+
+        // adding a person
+        db.OdznacitKrome( 0 );
+        db[0].NovySyn();
+        OverZpetAVpred( db, zaklad );
+
+        // moving, as Clovek's mouse handlers join the steps
+        zaklad = Pomocnik.Stav( db );
+        db.OdznacitKrome( 2 );
+        Krok posun = db.KrokZOznacenych( "Posun" );
+        db.PosunOznacene( 50, 30 );
+        db.PridejAkci( posun );
+        OverZpetAVpred( db, zaklad );
+
+        // size
+        zaklad = Pomocnik.Stav( db );
+        db.OdznacitKrome( 2 );
+        db[2].OznacenymZmenVelik( 4 );
+        Assert.Equal( 4, db[2].prep.VelikostIndex );
+        OverZpetAVpred( db, zaklad );
+
+        // removing the person that has a partner and children
+        zaklad = Pomocnik.Stav( db );
+        int pocet = db.pocetLidi;
+        db.OdznacitKrome( 0 );
+        db.OdstranOznacene( false );
+        Assert.Equal( pocet - 1, db.pocetLidi );
+        Assert.Equal( -1, db[0].partner );
+        OverZpetAVpred( db, zaklad );
+      }
+      finally
+      {
+        Registry.poVlozeniRychlaZmena = rychlaZmena;
+        Pomocnik.Zavri( formRP );
+      }
+    }
+
+    private static void OverZpetAVpred( Datab db, string pred )
+    {
+      string po = Pomocnik.Stav( db );
+      Assert.NotEqual( pred, po );
+      db.ProvedAkciZpet();
+      Assert.Equal( pred, Pomocnik.Stav( db ) );
+      db.ProvedAkciVpred();
+      Assert.Equal( po, Pomocnik.Stav( db ) );
+    }
+
+    [Fact]
+    public void PosunPlochyPosouvaUlozenePoziceJenOdebranychOsob()
+    {
+      FormRP formRP;
+      FormChild fc = Pomocnik.NovyStrom( out formRP );
+      bool rychlaZmena = Registry.poVlozeniRychlaZmena;
+      Registry.poVlozeniRychlaZmena = false;
+      try
+      {
+        Datab db = fc.databaze;
+        db.NovyClovek( Pohlavi.zena, 400, 400, -1, -1, fc.panel, fc.nastaveni, false );
+        db.OdznacitKrome( 0 );
+        db[0].NovySyn();
+        // a parent above the top edge grows the canvas and shifts everyone down
+        db.OdznacitKrome( 0 );
+        db[0].y = 310;
+        int odstup = db[1].y - db[0].y;
+        db[0].NoviRodice( false );
+        Assert.True( db[0].y > 310 );
+        Assert.Equal( odstup, db[1].y - db[0].y );
+        string pred = Pomocnik.Stav( db );
+        db.ProvedAkciZpet();
+        db.ProvedAkciZpet();
+        db.ProvedAkciVpred();
+        db.ProvedAkciVpred();
+        Assert.Equal( pred, Pomocnik.Stav( db ) );
+      }
+      finally
+      {
+        Registry.poVlozeniRychlaZmena = rychlaZmena;
+        Pomocnik.Zavri( formRP );
+      }
+    }
+  }
+}
