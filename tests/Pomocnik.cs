@@ -15,17 +15,26 @@ namespace Rodokmen2.Tests
     /// </summary>
     public static void PriDialogu<T>( Action<T> akce ) where T : Form
     {
+      PriOkne( f => f is T, f => akce( (T)f ) );
+    }
+
+    /// <summary>
+    /// The same for the first shown window that hledat picks (a message box by its title, a file
+    /// dialog).
+    /// </summary>
+    public static void PriOkne( Func<Form, bool> hledat, Action<Form> akce )
+    {
       Timer casovac = new Timer();
       casovac.Interval = 50;
       casovac.Tick += delegate
       {
         foreach ( Form f in Application.OpenForms )
         {
-          if ( f is T && f.Visible )
+          if ( f.Visible && hledat( f ) )
           {
             casovac.Stop();
             casovac.Dispose();
-            akce( (T)f );
+            akce( f );
             return;
           }
         }
@@ -53,6 +62,8 @@ namespace Rodokmen2.Tests
     {
       foreach ( Form f in formRP.MdiChildren )
         ( (FormChild)f ).databaze.dataZmenena = false;
+      // pending repaints of the tree must not reach its disposed panels
+      Application.DoEvents();
       formRP.Close();
       formRP.Dispose();
     }
@@ -66,7 +77,12 @@ namespace Rodokmen2.Tests
       for ( int i = 0; i < db.pocetLidi; i++ )
       {
         Clovek c = db[i];
-        s += string.Format( "{0}:{1},{2} p{3} r{4} {5} v{6} t{7} {8}|", c.cislo, c.x, c.y, c.predek, c.partner, c.pohlavi,
+        // the ancestor may be any member of the ancestor's partner group; the lowest names it
+        int predek = c.predek;
+        if ( predek != -1 )
+          for ( int p = 0; p < db[c.predek].pocetPartneru; p++ )
+            predek = System.Math.Min( predek, db[c.predek].partneri[p] );
+        s += string.Format( "{0}:{1},{2} p{3} r{4} {5} v{6} t{7} {8}|", c.cislo, c.x, c.y, predek, c.partner, c.pohlavi,
           c.prep.VelikostIndex, c.prep.tucne, c.hodnotyStr[1] );
       }
       foreach ( Vztah v in db.vztahy )

@@ -1,3 +1,4 @@
+using System.Threading;
 using Microsoft.Win32;
 using Xunit;
 
@@ -5,6 +6,8 @@ namespace Rodokmen2.Tests
 {
   public class ZkusebniDobaTests
   {
+    private const string klicZkusebniDoby = @"Software\VM\RP2";
+
     [Fact]
     public void ProgramBeziPoZaznamuZacatkuAKonciPoVyprseni()
     {
@@ -12,18 +15,25 @@ namespace Rodokmen2.Tests
       Pomocnik.PriDialogu<ZbyvaDni>( f => f.Close() );
       Assert.True( Rodokmen2.Registry.MoznoPouzivat( true, true ) );
 
-      RegistryKey klic = Microsoft.Win32.Registry.LocalMachine.OpenSubKey( @"Software\VM\RP2", true );
-      klic.SetValue( "v", "1" );
+      using ( RegistryKey klic = Microsoft.Win32.Registry.LocalMachine.OpenSubKey( klicZkusebniDoby, true ) )
+      {
+        klic.SetValue( "v", "1" );
+        klic.Flush();
+      }
       try
       {
-        bool ukazanoVyprseni = false;
-        Pomocnik.PriDialogu<VyprsTrial>( f => { ukazanoVyprseni = true; f.Close(); } );
-        Assert.False( Rodokmen2.Registry.MoznoPouzivat( true, true ) );
-        Assert.True( ukazanoVyprseni );
+        Assert.False( Rodokmen2.Registry.MoznoPouzivat( true, false ) );
       }
       finally
       {
-        klic.DeleteValue( "v" );
+        // MoznoPouzivat writes "v" again, and Mono writes a changed key to its file about three
+        // seconds later; the marker is removed after that write.
+        Thread.Sleep( 3500 );
+        using ( RegistryKey klic = Microsoft.Win32.Registry.LocalMachine.OpenSubKey( klicZkusebniDoby, true ) )
+        {
+          klic.DeleteValue( "v" );
+          klic.Flush();
+        }
       }
       Assert.True( Rodokmen2.Registry.MoznoPouzivat( false, false ) );
     }

@@ -1746,7 +1746,7 @@ namespace Rodokmen2
                 {
                     clp.vpred = new Krok.DilciKrok.Delegat(databaze.UpravKrokSObrazky);
                     clp.zpet = new Krok.DilciKrok.Delegat(databaze.UpravKrokSObrazky);
-                    clp.clovek = this;
+                    clp.clovek = (Clovek)Static.Kopiruj(this);
                 }
                 else
                 {

@@ -166,5 +166,93 @@ namespace Rodokmen2
             }
             else throw new Exception("Uživatel nevybral soubor");//POZOR! Chybu má lovit calla funkce
         }
+
+        // bitmapa celeho rodokmenu pro tisk a cislo prave tistene stranky
+        Bitmap tiskBitmapa = null;
+        int tiskStrana;
+
+        /// <summary>
+        /// Tisk: dialog exportu v režimu tisku, vykreslení stromu, nastavení stránky (uchované
+        /// v Registry.tiskNastaveni) a náhled, ze kterého se tiskne.
+        /// </summary>
+        public void Tiskni()
+        {
+            if (formChild.databaze.pocetLidi == 0)
+            {
+                MessageBox.Show("Nemá smysl tisknout rodopisné schéma bez jediné osoby.", "Chyba tisku", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            ExportProtacovanyNastavHlavni frmNastTisku = new ExportProtacovanyNastavHlavni(true);
+            if (frmNastTisku.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            NastaveniExportu nastaveni = frmNastTisku.nastaveni;
+            try
+            {
+                ExportVlastni exportVlastni = new ExportVlastni(!nastaveni.normalne, formChild, nastaveni.nastavGrafSchematu, nastaveni.okraj, nastaveni.doplnitNadpis, "Tisk", "Připravuji tisk...");
+                tiskBitmapa = ProvedExport(exportVlastni);
+            }
+            catch (Exception ex)
+            {
+                if (ex.Message != "ukoncenoUzivatelem") MessageBox.Show("Při přípravě tisku došlo k chybě.\n\nDůvod chyby: " + ex.Message, "Chyba tisku", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            try
+            {
+                PrintDocument dokument = new PrintDocument();
+                dokument.DocumentName = formChild.nastaveni.jmeno;
+                Tisk.Nastaveni tiskNastaveni = Registry.tiskNastaveni;
+                // naposledy zvolené nastavení stránky
+                if (tiskNastaveni.zadanyUdaje)
+                {
+                    dokument.DefaultPageSettings.Landscape = tiskNastaveni.nasirku;
+                    dokument.DefaultPageSettings.Margins = tiskNastaveni.okraje;
+                }
+                PageSetupDialog nastaveniStranky = new PageSetupDialog();
+                nastaveniStranky.Document = dokument;
+                if (nastaveniStranky.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                tiskNastaveni.nasirku = dokument.DefaultPageSettings.Landscape;
+                tiskNastaveni.okraje = dokument.DefaultPageSettings.Margins;
+                tiskNastaveni.zadanyUdaje = true;
+
+                dokument.BeginPrint += new PrintEventHandler(dokument_BeginPrint);
+                dokument.PrintPage += new PrintPageEventHandler(dokument_PrintPage);
+                PrintPreviewDialog nahled = new PrintPreviewDialog();
+                nahled.Document = dokument;
+                nahled.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Tisk se nezdařil.\n\nDůvod chyby: " + ex.Message, "Chyba tisku", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        // nahled i vlastni tisk zacinaji od prvni stranky
+        private void dokument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            tiskStrana = 0;
+        }
+
+        /// <summary>
+        /// Bitmapa se tiskne jeden pixel na setinu palce, po stránkách zleva doprava a shora dolů;
+        /// každá stránka nese výřez velikosti okrajů stránky.
+        /// </summary>
+        private void dokument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Rectangle okraje = e.MarginBounds;
+            int sloupcu = (tiskBitmapa.Width + okraje.Width - 1) / okraje.Width;
+            int radku = (tiskBitmapa.Height + okraje.Height - 1) / okraje.Height;
+            Rectangle vyrez = new Rectangle((tiskStrana % sloupcu) * okraje.Width, (tiskStrana / sloupcu) * okraje.Height, okraje.Width, okraje.Height);
+            vyrez.Width = Math.Min(vyrez.Width, tiskBitmapa.Width - vyrez.X);
+            vyrez.Height = Math.Min(vyrez.Height, tiskBitmapa.Height - vyrez.Y);
+            e.Graphics.DrawImage(tiskBitmapa, new Rectangle(okraje.X, okraje.Y, vyrez.Width, vyrez.Height), vyrez, GraphicsUnit.Pixel);
+            tiskStrana++;
+            e.HasMorePages = tiskStrana < sloupcu * radku;
+        }
     }
 }

@@ -52,25 +52,38 @@ namespace Rodokmen2
             this.panel.MouseDown += new System.Windows.Forms.MouseEventHandler( this.panel_MouseDown );
             this.panel.MouseMove += new System.Windows.Forms.MouseEventHandler( this.panel_MouseMove );
             this.panel.MouseUp += new System.Windows.Forms.MouseEventHandler( this.panel_MouseUp );
+            this.panel.LocationChanged += new System.EventHandler( this.UmistiStatusBar );
             // 
             // statusBarText
             // 
+            this.statusBarText.Dock = System.Windows.Forms.DockStyle.None;
             this.statusBarText.Name = "statusBarText";
             // 
             // FormChild
             // 
             this.AutoScroll = true;
+            this.AutoScrollMargin = new System.Drawing.Size( 0, 22 );
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size( 700, 500 );
             this.Controls.Add( this.panel );
             this.Controls.Add( this.statusBarText );
             this.KeyPreview = true;
             this.Name = "FormChild";
+            this.Resize += new System.EventHandler( this.UmistiStatusBar );
             this.Activated += new System.EventHandler( this.FormChild_Activated );
             this.KeyDown += new System.Windows.Forms.KeyEventHandler( this.FormChild_KeyDown );
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler( this.FormChild_FormClosing );
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler( this.FormChild_FormClosed );
             this.ResumeLayout( false );
+        }
+
+        /// <summary>
+        /// Stavový řádek zůstává dole ve viditelné části okna, i když se plocha posouvá.
+        /// </summary>
+        private void UmistiStatusBar( object sender, EventArgs e )
+        {
+            statusBarText.SetBounds( 0, ClientSize.Height - statusBarText.Height, ClientSize.Width, statusBarText.Height );
+            statusBarText.BringToFront();
         }
 
         private string TextZoomu()
@@ -136,7 +149,8 @@ namespace Rodokmen2
         }
 
         /// <summary>
-        /// Kreslí speciální vztahy: čáru mezi osobami a ikonu vztahu s jeho texty. S grfx == null
+        /// Kreslí speciální vztahy: čáru mezi osobami (zobrazit[0]), ikonu vztahu (zobrazit[1]) a jeho
+        /// vyplněné texty. S grfx == null
         /// se překreslí plocha panelu; jinak se kreslí do grfx, posunuto o x, y.
         /// </summary>
         public void KrPanel( Graphics grfx, int x, int y )
@@ -177,7 +191,7 @@ namespace Rodokmen2
                 }
                 string text = "";
                 for ( int k = 0; k < vztah.hodnotyStr.Length; k++ )
-                    if ( vztah.zobrazit[k + 2] && vztah.hodnotyStr[k] != "" )
+                    if ( vztah.hodnotyStr[k] != "" )
                         text += ( text == "" ? "" : " " ) + vztah.hodnotyStr[k];
                 if ( text != "" )
                     grfx.DrawString( text, font, new SolidBrush( vztah.barva ), stred.X, stred.Y + vyskaIkony / 2 + 2, sf );
@@ -253,6 +267,15 @@ namespace Rodokmen2
             if ( e.KeyCode == Keys.Escape && databaze.urcovatVztah.Urcovat )
             {
                 databaze.urcovatVztah.Urcovat = false;
+                e.Handled = true;
+            }
+            // Enter otevře vlastnosti osoby, Ctrl+Enter vlastnosti vztahů (v nabídce jen popsáno)
+            if ( e.KeyCode == Keys.Enter && !databaze.zobrazenPanelRychlaZmena && databaze.GetCloveka( true ) != null )
+            {
+                if ( e.Control )
+                    databaze.GetCloveka( true ).VlastVztahu();
+                else
+                    databaze.GetCloveka( true ).VlastOsoby();
                 e.Handled = true;
             }
         }

@@ -54,7 +54,7 @@ namespace Rodokmen2 {
 			get { return textNapoveda; }
 		}
 
-		public void SetTextNapoveda(String text, bool blikat) {
+		public void SetNapoveda(String text, bool blikat) {
 			if(blikat == true && Registry.vyblikavatNapovedu == true) {
 				napoveda.Style = StatusBarPanelStyle.OwnerDraw; // kvůli opětovné zapnutí blikání
 				// Flashing starts only for non-empty text that differs from the current text;

@@ -1,4 +1,4 @@
-using Datab;
+using System;
 
 namespace Rodokmen2
 {

@@ -372,7 +372,7 @@ namespace Rodokmen2
       {
         if ( vypsatZbyvajiciDny )
         {
-          if ( vypsatHlasky ) { ZbyvaDni foldl = new ZbyvaDni( dniKtrialu ); foldl.ShowDialog(); }
+          if ( vypsatHlasky ) { Rodokmen2.ZbyvaDni foldl = new Rodokmen2.ZbyvaDni( dniKtrialu ); foldl.ShowDialog(); }
         }
       }
       return true;

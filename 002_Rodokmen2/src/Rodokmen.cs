@@ -7,4 +7,24 @@ using System.Xml.XPath;
 
 namespace Rodokmen2
 {
+    static class Rodokmen
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Popisky.Inicializace();
+            Registry.NactiNastaveniPopisku();
+            Registry.NactiDalsiNastaveni();
+            Registry.NactiNastaveniExportu();
+            Registry.NactiNastaveniTisku();
+            Registry.NacteniVlastnichBarev();
+            Static.nekonecno = new Obrazek(Properties.Resources.nekonecno, false);
+            if (!Registry.MoznoPouzivat(true, true))
+            {
+                return;
+            }
+            Application.Run(new FormRP());
+        }
+    }
 }

@@ -6,6 +6,24 @@ using Rodokmen2;
 
 namespace Rodokmen2
 {
+    public enum Pohlavi { muz, zena, zvire, nezname }
+
+    public enum TypVztahu { neni, manzelstvi, rozvedeni, zasnoubeni, zijiSpolu, jiny, specialni, vyhozena }
+
+    public enum Zarovnani { vlevo, naStred, vpravo }
+
+    /// <summary>
+    /// Řádky hodnot osoby (index do hodnotyStr a vykreslit), viz Popisky.vlastOsoby.
+    /// </summary>
+    public enum Radky { jmeno = 1, prijmeni = 3, pravni = 4 }
+
+    /// <summary>
+    /// Sloupce pole vykreslit: 0 textové hodnoty.
+    /// </summary>
+    public enum Sloupce { zacatek = 0 }
+
+    public delegate void PrekreslitVlastnostiHandler();
+
     /// <summary>
     /// A line between the two people identified by partner1 and partner2, with its colour, icon and
     /// display options.
@@ -47,7 +65,7 @@ namespace Rodokmen2
 
             hodnotyStr = vztah.hodnotyStr;
             zobrazit = vztah.zobrazit;
-            ikona = new Obrazek(ikona);
+            ikona = new Obrazek(vztah.ikona);
         }
     }
 

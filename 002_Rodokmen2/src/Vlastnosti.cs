@@ -442,7 +442,7 @@ namespace Rodokmen2
 						Napsat2bunky("Muži", a[(int)Pohlavi.muz].ToString(), false);
 						Napsat2bunky("Ženy", a[(int)Pohlavi.zena].ToString(), false);
 						Napsat2bunky("Zvířata", a[(int)Pohlavi.zvire].ToString(), false);
-						Napsat2bunky("Osoby neznámého pohlaví", a[(int)Pohlavi.nezadano].ToString(), false);
+						Napsat2bunky("Osoby neznámého pohlaví", a[(int)Pohlavi.nezname].ToString(), false);
 						NapsatMezeru();
 						
 						Napsat1bunku("Definované vztahy", StringAlignment.Near);
