@@ -147,6 +147,19 @@ namespace Rodokmen2
 			}
 		}
 
+		private delegate Image VratObrazek();
+
+		/// <summary>
+		/// Obrazek čte obrázek ze sdíleného proudu, ze kterého čte i kreslení plochy, proto se
+		/// obrázek vytvoří na vlákně okna.
+		/// </summary>
+		private Image ObrazekZOkna(VratObrazek vrat)
+		{
+			Image obr = null;
+			Invoke(new Akce(delegate { obr = vrat(); }));
+			return obr;
+		}
+
 		#endregion
 
 		#region nezmenena podoba
@@ -395,7 +408,7 @@ namespace Rodokmen2
 				Size vel;
 				if (vlastni != null)
 				{
-					o.obrazek = vlastni.obr.GetObrPodleVelikosti(panelZnak.Size);
+					o.obrazek = ObrazekZOkna(delegate { return vlastni.obr.GetObrPodleVelikosti(panelZnak.Size); });
 					o.vlastniObrazek = true;
 					vel = panelZnak.Size;
 				}
@@ -705,7 +718,7 @@ namespace Rodokmen2
 						g.DrawRectangle(new Pen(spec.ram.barva, spec.ram.sirka), obdelnik);
 				}
 				if (ikona.Height > 0)
-					KrObrazek(g, vztah.ikona.GetObr(), ikona, new ImageAttributes());
+					KrObrazek(g, ObrazekZOkna(vztah.ikona.GetObr), ikona, new ImageAttributes());
 				if (text != "")
 				{
 					StringFormat sf = new StringFormat();
