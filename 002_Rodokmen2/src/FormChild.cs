@@ -70,6 +70,7 @@ namespace Rodokmen2
             this.KeyPreview = true;
             this.Name = "FormChild";
             this.Resize += new System.EventHandler( this.UmistiStatusBar );
+            this.Layout += new System.Windows.Forms.LayoutEventHandler( this.FormChild_Layout );
             this.Activated += new System.EventHandler( this.FormChild_Activated );
             this.KeyDown += new System.Windows.Forms.KeyEventHandler( this.FormChild_KeyDown );
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler( this.FormChild_FormClosing );
@@ -82,8 +83,16 @@ namespace Rodokmen2
         /// </summary>
         private void UmistiStatusBar( object sender, EventArgs e )
         {
-            statusBarText.SetBounds( 0, ClientSize.Height - statusBarText.Height, ClientSize.Width, statusBarText.Height );
+            // Mono počítá posuvníky do klientské plochy
+            int vyska = ClientSize.Height - ( HorizontalScroll.Visible ? SystemInformation.HorizontalScrollBarHeight : 0 );
+            int sirka = ClientSize.Width - ( VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0 );
+            statusBarText.SetBounds( 0, vyska - statusBarText.Height, sirka, statusBarText.Height );
             statusBarText.BringToFront();
+        }
+
+        private void FormChild_Layout( object sender, LayoutEventArgs e )
+        {
+            UmistiStatusBar( sender, e );
         }
 
         private string TextZoomu()
