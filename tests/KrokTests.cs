@@ -2,15 +2,26 @@ using Xunit;
 
 namespace Rodokmen2.Tests
 {
-  public class KrokTests
+  public class KrokTests : System.IDisposable
   {
+    private readonly bool rychlaZmena = Registry.poVlozeniRychlaZmena;
+
+    // without quick edit after inserting, every insertion is its own undo step at once
+    public KrokTests()
+    {
+      Registry.poVlozeniRychlaZmena = false;
+    }
+
+    public void Dispose()
+    {
+      Registry.poVlozeniRychlaZmena = rychlaZmena;
+    }
+
     [Fact]
     public void KazdyKrokSeVraciAZnovuProvede()
     {
       FormRP formRP;
       FormChild fc = Pomocnik.NovyStrom( out formRP );
-      bool rychlaZmena = Registry.poVlozeniRychlaZmena;
-      Registry.poVlozeniRychlaZmena = false;
       try
       {
         Datab db = fc.databaze;
@@ -55,7 +66,6 @@ namespace Rodokmen2.Tests
       }
       finally
       {
-        Registry.poVlozeniRychlaZmena = rychlaZmena;
         Pomocnik.Zavri( formRP );
       }
     }
@@ -75,8 +85,6 @@ namespace Rodokmen2.Tests
     {
       FormRP formRP;
       FormChild fc = Pomocnik.NovyStrom( out formRP );
-      bool rychlaZmena = Registry.poVlozeniRychlaZmena;
-      Registry.poVlozeniRychlaZmena = false;
       try
       {
         Datab db = fc.databaze;
@@ -99,7 +107,6 @@ namespace Rodokmen2.Tests
       }
       finally
       {
-        Registry.poVlozeniRychlaZmena = rychlaZmena;
         Pomocnik.Zavri( formRP );
       }
     }
