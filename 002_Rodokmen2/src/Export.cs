@@ -225,6 +225,13 @@ namespace Rodokmen2
                 PrintPreviewDialog nahled = new PrintPreviewDialog();
                 nahled.Document = dokument;
                 nahled.ShowDialog();
+                // po náhledu se tiskne na zvolenou tiskárnu
+                PrintDialog tiskarna = new PrintDialog();
+                tiskarna.Document = dokument;
+                if (tiskarna.ShowDialog() == DialogResult.OK)
+                {
+                    dokument.Print();
+                }
             }
             catch (Exception ex)
             {

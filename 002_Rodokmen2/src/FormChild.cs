@@ -53,6 +53,7 @@ namespace Rodokmen2
             this.panel.MouseMove += new System.Windows.Forms.MouseEventHandler( this.panel_MouseMove );
             this.panel.MouseUp += new System.Windows.Forms.MouseEventHandler( this.panel_MouseUp );
             this.panel.LocationChanged += new System.EventHandler( this.UmistiStatusBar );
+            this.panel.ControlRemoved += new System.Windows.Forms.ControlEventHandler( this.panel_ControlRemoved );
             // 
             // statusBarText
             // 
@@ -269,6 +270,24 @@ namespace Rodokmen2
             }
             vyberObdelnik = Rectangle.Empty;
             databaze.PrekreslitVlast();
+        }
+
+        /// <summary>
+        /// Po zavření panelu rychlé změny (odebrán z plochy) dostane okno zpět klávesnici, aby
+        /// fungovaly klávesové zkratky hlavní nabídky.
+        /// </summary>
+        private void panel_ControlRemoved( object sender, ControlEventArgs e )
+        {
+            if ( MdiParent == null || IsDisposed || Disposing || !IsHandleCreated )
+                return;
+            BeginInvoke( new MethodInvoker( delegate
+            {
+                if ( IsDisposed || MdiParent == null )
+                    return;
+                MdiParent.Activate();
+                Activate();
+                Focus();
+            } ) );
         }
 
         private void FormChild_KeyDown( object sender, KeyEventArgs e )
