@@ -230,6 +230,8 @@ namespace Rodokmen2
                 tiskarna.Document = dokument;
                 if (tiskarna.ShowDialog() == DialogResult.OK)
                 {
+                    // náhled si dokument přepnul na svůj řadič tisku
+                    dokument.PrintController = new StandardPrintController();
                     dokument.Print();
                 }
             }
