@@ -274,7 +274,7 @@ namespace Rodokmen2
 
         /// <summary>
         /// Po zavření panelu rychlé změny (odebrán z plochy) dostane okno zpět klávesnici, aby
-        /// fungovaly klávesové zkratky hlavní nabídky.
+        /// fungovaly klávesové zkratky hlavní nabídky, a okno Vlastnosti ukáže změněné údaje.
         /// </summary>
         private void panel_ControlRemoved( object sender, ControlEventArgs e )
         {
@@ -287,6 +287,7 @@ namespace Rodokmen2
                 MdiParent.Activate();
                 Activate();
                 Focus();
+                databaze.PrekreslitVlast();
             } ) );
         }
 
