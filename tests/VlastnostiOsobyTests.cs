@@ -28,7 +28,8 @@ namespace Rodokmen2.Tests
       try
       {
         string soubor = Path.Combine( Path.GetTempPath(), "VlastnostiOsobyTests.png" );
-        new Bitmap( 40, 30 ).Save( soubor );
+        // an ordinary photo size: its thumbnails lose the resolution under Mono
+        new Bitmap( 800, 600 ).Save( soubor );
 
         Pomocnik.PriDialogu<VlastnostiOsoby>( d =>
         {
@@ -46,6 +47,8 @@ namespace Rodokmen2.Tests
           d.comboBoxVelObrZnaku.SelectedIndex = 6;
           d.buttonOK.PerformClick();
         } );
+        // selected, as from the menu, so the Vlastnosti window shows the person with the picture
+        clovek.Oznaceno = true;
         clovek.VlastOsoby();
 
         Assert.Equal( "Jan\nNovák\n*1900 †1980", clovek.textPanelPopis );

@@ -79,7 +79,7 @@ namespace Rodokmen2
         if ( ulozenaMiniatura )
         {
           miniatura.Seek( 0, SeekOrigin.Begin );
-          return new Bitmap( miniatura );
+          return SRozlisenim( new Bitmap( miniatura ) );
         }
         else
         {
@@ -267,7 +267,18 @@ namespace Rodokmen2
 
     public Image GetObr()
     {
-      return Image.FromStream( memStream );
+      return SRozlisenim( Image.FromStream( memStream ) );
+    }
+
+    /// <summary>
+    /// libgdiplus (Mono) gives 0 dpi to a picture without a resolution (a scaled copy, a JPEG
+    /// without density units); Windows gives it the screen's 96 dpi, which callers divide by.
+    /// </summary>
+    private static Image SRozlisenim( Image obr )
+    {
+      if ( obr.HorizontalResolution == 0 || obr.VerticalResolution == 0 )
+        ( (Bitmap)obr ).SetResolution( 96, 96 );
+      return obr;
     }
 
     /// <summary>
