@@ -1,18 +1,10 @@
 using System.Drawing;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Rodokmen2.Tests
 {
   public class FormChildTests
   {
-    private static void Mys( Control c, string udalost, int x, int y )
-    {
-      MethodInfo m = typeof( Control ).GetMethod( "On" + udalost, BindingFlags.NonPublic | BindingFlags.Instance );
-      m.Invoke( c, new object[] { new MouseEventArgs( MouseButtons.Left, 1, x, y, 0 ) } );
-    }
-
     [Fact]
     public void NovyStromLideAVyberTazenimMysi()
     {
@@ -29,23 +21,23 @@ namespace Rodokmen2.Tests
         Assert.Equal( "Nový rodokmen*", fc.Text );
 
         // a band around the first two selects exactly them
-        Mys( fc.panel, "MouseDown", 350, 350 );
-        Mys( fc.panel, "MouseMove", 560, 480 );
-        Mys( fc.panel, "MouseUp", 560, 480 );
+        Pomocnik.Mys( fc.panel, "MouseDown", 350, 350 );
+        Pomocnik.Mys( fc.panel, "MouseMove", 560, 480 );
+        Pomocnik.Mys( fc.panel, "MouseUp", 560, 480 );
         Assert.True( db[0].Oznaceno );
         Assert.True( db[1].Oznaceno );
         Assert.False( db[2].Oznaceno );
 
         // a click on the white surface clears the selection
-        Mys( fc.panel, "MouseDown", 100, 100 );
-        Mys( fc.panel, "MouseUp", 100, 100 );
+        Pomocnik.Mys( fc.panel, "MouseDown", 100, 100 );
+        Pomocnik.Mys( fc.panel, "MouseUp", 100, 100 );
         Assert.Equal( 0, db.OznacenoPocet() );
 
         // while a relationship is picked, that click only cancels the pick
         db[0].Oznaceno = true;
         db[0].UrcitSpecialniVztahCarou();
         Assert.True( db.urcovatVztah.Urcovat );
-        Mys( fc.panel, "MouseDown", 100, 100 );
+        Pomocnik.Mys( fc.panel, "MouseDown", 100, 100 );
         Assert.False( db.urcovatVztah.Urcovat );
         Assert.True( db[0].Oznaceno );
       }

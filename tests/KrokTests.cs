@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 
 namespace Rodokmen2.Tests
@@ -63,6 +64,50 @@ namespace Rodokmen2.Tests
         Assert.Equal( pocet - 1, db.pocetLidi );
         Assert.Equal( -1, db[0].partner );
         OverZpetAVpred( db, zaklad );
+      }
+      finally
+      {
+        Pomocnik.Zavri( formRP );
+      }
+    }
+
+    [Fact]
+    public void TazeniAPakUrceniVztahuSeVraciPoKrocich()
+    {
+      FormRP formRP;
+      FormChild fc = Pomocnik.NovyStrom( out formRP );
+      try
+      {
+        Datab db = fc.databaze;
+        db.NovyClovek( Pohlavi.muz, 400, 400, -1, -1, fc.panel, fc.nastaveni, false );
+        db.NovyClovek( Pohlavi.muz, 600, 400, -1, -1, fc.panel, fc.nastaveni, false );
+        db.NovyClovek( Pohlavi.zena, 800, 400, -1, -1, fc.panel, fc.nastaveni, false );
+        db.KontrolaPozice();
+        string zaklad = Pomocnik.Stav( db );
+
+        // two selected people dragged by whole grid steps: the mouse ends at the same point of
+        // the moved symbol, and the drag is not taken for a click
+        db.OdznacitKrome( 0 );
+        db[2].Oznaceno = true;
+        Control znak = db[0].panely.panelZnak;
+        Pomocnik.Mys( znak, "MouseDown", 5, 5 );
+        Pomocnik.Mys( znak, "MouseMove", 105, 35 );
+        Pomocnik.Mys( znak, "MouseUp", 5, 5 );
+        Assert.True( db[0].Oznaceno && db[2].Oznaceno );
+        string poPosunu = Pomocnik.Stav( db );
+        Assert.NotEqual( zaklad, poPosunu );
+
+        // the second person picks a special relationship to the dragged one by a click on it
+        db.OdznacitKrome( 1 );
+        db[1].UrcitSpecialniVztahCarou();
+        Pomocnik.Mys( znak, "MouseDown", 5, 5 );
+        Pomocnik.Mys( znak, "MouseUp", 5, 5 );
+        Assert.NotNull( db.existujeVztah( 0, 1, true ) );
+
+        db.ProvedAkciZpet();
+        Assert.Equal( poPosunu, Pomocnik.Stav( db ) );
+        db.ProvedAkciZpet();
+        Assert.Equal( zaklad, Pomocnik.Stav( db ) );
       }
       finally
       {

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,6 +41,15 @@ namespace Rodokmen2.Tests
         }
       };
       casovac.Start();
+    }
+
+    /// <summary>
+    /// Raises a left-button mouse event (MouseDown, MouseMove, MouseUp) on the control as Windows Forms does.
+    /// </summary>
+    public static void Mys( Control c, string udalost, int x, int y )
+    {
+      MethodInfo m = typeof( Control ).GetMethod( "On" + udalost, BindingFlags.NonPublic | BindingFlags.Instance );
+      m.Invoke( c, new object[] { new MouseEventArgs( MouseButtons.Left, 1, x, y, 0 ) } );
     }
 
     /// <summary>

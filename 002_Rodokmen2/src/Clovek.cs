@@ -1576,10 +1576,11 @@ namespace Rodokmen2
                     databaze.PridejAkci(krokPosun);
                 }
                 // jestlize nedoslo k pohybu mysi, odznacim ostatni
-                if (pocPozice.X == e.X && pocPozice.Y == e.Y && Control.ModifierKeys == Keys.None)
+                if (pocPozice.X == e.X && pocPozice.Y == e.Y && Control.ModifierKeys == Keys.None && !dosloKPosunu)
                 {
                     databaze.OdznacitKrome(cislo);
                 }
+                dosloKPosunu = false;
                 databaze.KontrolaPozice();
             }
 			databaze.PrekreslitVlast();
@@ -1594,7 +1595,7 @@ namespace Rodokmen2
             // timer; a double click inside that time sets doubleClickClovek and opens the
             // properties dialog instead of quick edit.
             if (e.Button == MouseButtons.Left && pocPozice.X == e.X && pocPozice.Y == e.Y && Control.ModifierKeys == Keys.None && 
-                (Panel)sender == panely.panelPopis && oznacenoPredMouseDown)
+                (Panel)sender == panely.panelPopis && oznacenoPredMouseDown && !dosloKPosunu)
             {
                 doubleClickClovek = false;
 				casovac = new System.Timers.Timer();
