@@ -53,6 +53,7 @@ namespace Rodokmen2
             this.panel.MouseMove += new System.Windows.Forms.MouseEventHandler( this.panel_MouseMove );
             this.panel.MouseUp += new System.Windows.Forms.MouseEventHandler( this.panel_MouseUp );
             this.panel.LocationChanged += new System.EventHandler( this.UmistiStatusBar );
+            this.panel.LocationChanged += new System.EventHandler( this.panel_LocationChanged );
             this.panel.ControlRemoved += new System.Windows.Forms.ControlEventHandler( this.panel_ControlRemoved );
             // 
             // statusBarText
@@ -89,6 +90,14 @@ namespace Rodokmen2
             int sirka = ClientSize.Width - ( VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0 );
             statusBarText.SetBounds( 0, vyska - statusBarText.Height, sirka, statusBarText.Height );
             statusBarText.BringToFront();
+        }
+
+        /// <summary>
+        /// Posun okna (posuvníky i kolečko myši) posouvá plochu; Navigátor ukáže novou viditelnou část.
+        /// </summary>
+        private void panel_LocationChanged( object sender, EventArgs e )
+        {
+            PrekrNavigator();
         }
 
         private void FormChild_Layout( object sender, LayoutEventArgs e )
@@ -170,6 +179,7 @@ namespace Rodokmen2
             if ( grfx == null )
             {
                 panel.Invalidate();
+                PrekrNavigator();
                 return;
             }
             Font font = new Font( nastaveni.font, Math.Max( 1, 8 * nastaveni.zvetseni ) );

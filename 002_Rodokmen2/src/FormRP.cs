@@ -1453,8 +1453,10 @@ namespace Rodokmen2
         private void vložitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormChild formChild = AktivniRodokmen();
-            if (formChild != null)
-                formChild.databaze.VlozZClipBoarduBezPozice();
+            if (formChild == null)
+                return;
+            formChild.databaze.VlozZClipBoarduBezPozice();
+            formChild.databaze.PrekreslitVlast();
         }
 
         private void odstranitToolStripMenuItem_Click(object sender, EventArgs e)
