@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -204,11 +203,10 @@ namespace Rodokmen2.Tests
       FormChild fc = Strom( out formRP );
       try
       {
-        MethodInfo m = typeof( Control ).GetMethod( "OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance );
         Size n = formRP.navi.ClientSize;
-        m.Invoke( formRP.navi, new object[] { new MouseEventArgs( MouseButtons.Left, 1, n.Width - 1, n.Height - 1, 0 ) } );
+        Pomocnik.Mys( formRP.navi, "MouseDown", n.Width - 1, n.Height - 1 );
         Assert.True( fc.AutoScrollPosition.X < -100 && fc.AutoScrollPosition.Y < -100 );
-        m.Invoke( formRP.navi, new object[] { new MouseEventArgs( MouseButtons.Left, 1, 0, 0, 0 ) } );
+        Pomocnik.Mys( formRP.navi, "MouseDown", 0, 0 );
         Assert.Equal( Point.Empty, fc.AutoScrollPosition );
       }
       finally

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -142,8 +141,7 @@ namespace Rodokmen2.Tests
         Clovek syn = db[2];
         // speciální vztah čarou od syna k partnerce otce, jak ho určí klik na ni
         syn.UrcitSpecialniVztahCarou();
-        typeof( Control ).GetMethod( "OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance )
-          .Invoke( db[1].panely.panelZnak, new object[] { new MouseEventArgs( MouseButtons.Left, 1, 5, 5, 0 ) } );
+        Pomocnik.Mys( db[1].panely.panelZnak, "MouseDown", 5, 5 );
         Assert.True( db.existujeVztah( 2, 1, true ).zobrazit[0] );
 
         Pomocnik.PriDialogu<VlastnostiVztahu>( d =>
