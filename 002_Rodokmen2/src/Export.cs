@@ -259,7 +259,11 @@ namespace Rodokmen2
             Rectangle vyrez = new Rectangle((tiskStrana % sloupcu) * okraje.Width, (tiskStrana / sloupcu) * okraje.Height, okraje.Width, okraje.Height);
             vyrez.Width = Math.Min(vyrez.Width, tiskBitmapa.Width - vyrez.X);
             vyrez.Height = Math.Min(vyrez.Height, tiskBitmapa.Height - vyrez.Y);
-            e.Graphics.DrawImage(tiskBitmapa, new Rectangle(okraje.X, okraje.Y, vyrez.Width, vyrez.Height), vyrez, GraphicsUnit.Pixel);
+            // výřez jako samostatná bitmapa: libgdiplus při tisku umisťuje DrawImage se zdrojovým obdélníkem v bodech (1/72 palce)
+            using (Bitmap strana = tiskBitmapa.Clone(vyrez, tiskBitmapa.PixelFormat))
+            {
+                e.Graphics.DrawImage(strana, new Rectangle(okraje.X, okraje.Y, vyrez.Width, vyrez.Height));
+            }
             tiskStrana++;
             e.HasMorePages = tiskStrana < sloupcu * radku;
         }
