@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -123,6 +125,57 @@ namespace Rodokmen2.Tests
       for ( int x = 0; x < r.Length; x++ )
         r[x] = podminka( b.GetPixel( x + od, y ) );
       return r;
+    }
+
+    // a scheme file that holds another type is refused by that type, before it is made, and no scheme is added
+    [Fact]
+    public void SchemaSJinymTypemSeNenacte()
+    {
+      string soubor = Path.Combine( Path.GetTempPath(), "ExportTests.rpngv" );
+      MemoryStream data = new MemoryStream();
+      new BinaryFormatter().Serialize( data, new Version( 1, 2 ) );
+      using ( FileStream s = File.Create( soubor ) )
+      {
+        byte[] hlavicka = Encoding.ASCII.GetBytes( data.Length + "\r\n0\r\n" );
+        s.Write( hlavicka, 0, hlavicka.Length );
+        s.Seek( 50, SeekOrigin.Begin );
+        data.WriteTo( s );
+      }
+      ExportProtacovanyNastavHlavni dialog = new ExportProtacovanyNastavHlavni( false );
+      ComboBox schemata = (ComboBox)dialog.GetType().GetField( "comboBoxSchema", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( dialog );
+      string hlaska = null;
+      int pred = -1;
+      Timer t = new Timer();
+      t.Interval = 50;
+      t.Tick += delegate
+      {
+        Form f = null;
+        foreach ( Form o in Application.OpenForms )
+          if ( o.Visible && o.Modal ) f = o;
+        if ( f == dialog && pred == -1 )
+        {
+          ( (RadioButton)f.GetType().GetField( "radioButtonGrafSchema", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( f ) ).Checked = true;
+          pred = schemata.Items.Count;
+          // after this tick, so that the timer ticks on in the file dialog
+          f.BeginInvoke( (MethodInvoker)delegate { Klikni( dialog, "buttonNacti" ); } );
+        }
+        else if ( f != null && f.GetType().Name == "DialogForm" )
+          FormRPTests.VyberSoubor( f, soubor );
+        else if ( f != null && f.GetType().Name == "MessageBoxForm" )
+        {
+          // the shipped schemes are looked for beside the test runner, where there are none
+          if ( pred != -1 )
+            hlaska = Pomocnik.TextHlasky( f );
+          f.Close();
+        }
+        else if ( f == dialog && hlaska != null )
+          f.Close();
+      };
+      t.Start();
+      dialog.ShowDialog();
+      t.Stop();
+      Assert.Contains( "System.Version", hlaska );
+      Assert.Equal( pred, schemata.Items.Count );
     }
 
     [Fact]

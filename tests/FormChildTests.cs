@@ -19,6 +19,9 @@ namespace Rodokmen2.Tests
         db.NovyClovek( Pohlavi.zvire, 900, 700, -1, -1, fc.panel, fc.nastaveni, false );
         db.PrekresliVsechnyOsoby();
         Assert.Equal( "Nový rodokmen*", fc.Text );
+        // a queued index past the last person is ignored
+        db.PridatKPrekresleni( db.pocetLidi );
+        db.Prekresli( true );
 
         // a band around the first two selects exactly them
         Pomocnik.Mys( fc.panel, "MouseDown", 350, 350 );

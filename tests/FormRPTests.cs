@@ -29,7 +29,7 @@ namespace Rodokmen2.Tests
     /// <summary>
     /// Types the path into the file dialog's name box and presses its OK button.
     /// </summary>
-    private static void VyberSoubor( Form dialog, string cesta )
+    internal static void VyberSoubor( Form dialog, string cesta )
     {
       NastavJmeno( dialog, cesta );
       dialog.AcceptButton.PerformClick();
@@ -121,6 +121,10 @@ namespace Rodokmen2.Tests
         Assert.Equal( Pohlavi.zena, db[0].pohlavi );
         formRP.partneraToolStripMenuItem.PerformClick();
         Assert.Equal( 0, db[1].partner );
+        // the connecting line set on one partner is the whole group's
+        Rectangle cara = new Rectangle( 10, 20, 30, 1 );
+        db[0].SpojCaraVyp = cara;
+        Assert.Equal( cara, db[1].SpojCaraVyp );
         formRP.toolStripButton6.PerformClick();
         Assert.Equal( Pohlavi.muz, db[2].pohlavi );
         Assert.Equal( 1, db[2].predek );
@@ -165,6 +169,36 @@ namespace Rodokmen2.Tests
         Assert.Equal( 2, db.pocetLidi );
         formRP.toolStripButton21.PerformClick();
         Assert.Equal( 0, db.pocetLidi );
+      }
+      finally
+      {
+        Pomocnik.Zavri( formRP );
+      }
+    }
+
+    [Fact]
+    public void VlozenyVztahMaVlastniUdaje()
+    {
+      FormRP formRP;
+      FormChild fc = Strom( out formRP );
+      try
+      {
+        Datab db = fc.databaze;
+        formRP.novýMužToolStripMenuItem.PerformClick();
+        formRP.partneraToolStripMenuItem.PerformClick();
+        db.pridejVztah( new Vztah( 0, 1, TypVztahu.manzelstvi, Zarovnani.naStred ) );
+        formRP.vybratVšeToolStripMenuItem.PerformClick();
+        formRP.kopírovatToolStripMenuItem.PerformClick();
+        formRP.vložitToolStripMenuItem.PerformClick();
+        formRP.vložitToolStripMenuItem.PerformClick();
+        Assert.Equal( 3, db.vztahy.Count );
+
+        // the relationship dialog writes the values in place
+        Vztah prvni = (Vztah)db.vztahy[1], druhy = (Vztah)db.vztahy[2];
+        prvni.hodnotyStr[0] = "1990";
+        prvni.zobrazit[0] = true;
+        Assert.Equal( "", druhy.hodnotyStr[0] );
+        Assert.False( druhy.zobrazit[0] );
       }
       finally
       {

@@ -56,14 +56,21 @@ namespace Rodokmen2.Tests
         Assert.Equal( 4, db[2].prep.VelikostIndex );
         OverZpetAVpred( db, zaklad );
 
-        // removing the person that has a partner and children
+        // removing the person that has a partner and children: undo gives the children back
+        // their own ancestor, not the partner they were moved to
         zaklad = Pomocnik.Stav( db );
         int pocet = db.pocetLidi;
+        int[] predci = new int[pocet];
+        for ( int i = 0; i < pocet; i++ )
+          predci[i] = db[i].predek;
         db.OdznacitKrome( 0 );
         db.OdstranOznacene( false );
         Assert.Equal( pocet - 1, db.pocetLidi );
         Assert.Equal( -1, db[0].partner );
         OverZpetAVpred( db, zaklad );
+        db.ProvedAkciZpet();
+        for ( int i = 0; i < pocet; i++ )
+          Assert.Equal( predci[i], db[i].predek );
       }
       finally
       {
@@ -108,6 +115,36 @@ namespace Rodokmen2.Tests
         Assert.Equal( poPosunu, Pomocnik.Stav( db ) );
         db.ProvedAkciZpet();
         Assert.Equal( zaklad, Pomocnik.Stav( db ) );
+      }
+      finally
+      {
+        Pomocnik.Zavri( formRP );
+      }
+    }
+
+    [Fact]
+    public void NoviRodiceKrokZpetVratiPredchoziRodice()
+    {
+      FormRP formRP;
+      FormChild fc = Pomocnik.NovyStrom( out formRP );
+      try
+      {
+        Datab db = fc.databaze;
+        db.NovyClovek( Pohlavi.muz, 400, 400, -1, -1, fc.panel, fc.nastaveni, false );
+        db.OdznacitKrome( 0 );
+        db[0].NoviRodice( true );
+        int matka = db[0].predek;
+        string pred = Pomocnik.Stav( db );
+
+        // new parents again, confirmed in the warning; the two steps are undone
+        db.OdznacitKrome( 0 );
+        Pomocnik.PriOkne( f => f.Text == "Varování", f => f.DialogResult = DialogResult.Yes );
+        db[0].NoviRodice( true );
+        Assert.NotEqual( matka, db[0].predek );
+        db.ProvedAkciZpet();
+        db.ProvedAkciZpet();
+        Assert.Equal( matka, db[0].predek );
+        Assert.Equal( pred, Pomocnik.Stav( db ) );
       }
       finally
       {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -83,6 +84,19 @@ namespace Rodokmen2.Tests
       Assert.Equal( DialogResult.Cancel, nastaveni.ShowDialog() );
       Assert.Equal( "Chyba zadání", hlaseni );
       Assert.Equal( DialogResult.None, poOK );
+    }
+
+    // a settings file that holds another type is refused by that type, before it is made
+    [Fact]
+    public void SouborSJinymTypemSeNenacte()
+    {
+      string soubor = Path.Combine( Path.GetTempPath(), "NastaveniGrafickehoVystupuTests.rpngv" );
+      using ( FileStream s = File.Create( soubor ) )
+        new BinaryFormatter().Serialize( s, new Version( 1, 2 ) );
+      string hlaska = null;
+      Pomocnik.PriOkne( h => h.GetType().Name == "MessageBoxForm", h => { hlaska = Pomocnik.TextHlasky( h ); h.Close(); } );
+      new NastaveniGrafickehoVystupu().Nacti( soubor, false );
+      Assert.Contains( "System.Version", hlaska );
     }
 
     [Fact]

@@ -44,6 +44,14 @@ namespace Rodokmen2.Tests
     }
 
     /// <summary>
+    /// The message of a message box, which Mono shows as a form of its own.
+    /// </summary>
+    public static string TextHlasky( Form f )
+    {
+      return (string)f.GetType().GetField( "msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( f );
+    }
+
+    /// <summary>
     /// Raises a left-button mouse event (MouseDown, MouseMove, MouseUp) on the control as Windows Forms does.
     /// </summary>
     public static void Mys( Control c, string udalost, int x, int y )

@@ -50,6 +50,8 @@ namespace Rodokmen2.Tests
         // selected, as from the menu, so the Vlastnosti window shows the person with the picture
         clovek.Oznaceno = true;
         clovek.VlastOsoby();
+        // the picture's file is read and released
+        File.Open( soubor, FileMode.Open, FileAccess.ReadWrite, FileShare.None ).Close();
 
         Assert.Equal( "Jan\nNovák\n*1900 †1980", clovek.textPanelPopis );
         Assert.True( clovek.zemrel );

@@ -463,6 +463,8 @@ namespace Rodokmen2
 					panel.Width, panel.Height, GraphicsUnit.Pixel, atribNormalne);
 				gr.FillRectangle(stetecPrusvitnyOznaceno, 0, 0, panel.Width, panel.Height);
 				grfx.DrawImage((Image)bitmapa, 0, 0);
+				gr.Dispose();
+				bitmapa.Dispose();
 			}
 			else
 			{
@@ -1093,13 +1095,13 @@ namespace Rodokmen2
         }
         public Rectangle SpojCaraVyp
         {
-            // Setting the line copies the same rectangle to every partner, so the whole group of
-            // partners shares one cached line; this assumes that partneri lists this person too.
+            // Setting the line copies the same rectangle to every partner's field, so the whole group
+            // of partners shares one cached line without the partners' setters calling back.
             set {
                 spojCaraVyp = value;
                 for (int i = 0; i < pocetPartneru; i++)
                 {
-                    databaze[partneri[i]].SpojCaraVyp = value;
+                    databaze[partneri[i]].spojCaraVyp = value;
                 }
             }
             get
@@ -1214,14 +1216,14 @@ namespace Rodokmen2
 		{
 			if (databaze.ZakazEventKresleni == false)
 			{
-				this.KrZnak(panely.panelZnak.CreateGraphics(), true, true);
+				using (Graphics g = panely.panelZnak.CreateGraphics()) this.KrZnak(g, true, true);
 			}
 		}
 		private void EventKresliPopis(object sender, PaintEventArgs e)
 		{
 			if (databaze.ZakazEventKresleni == false)
 			{
-				this.KrPopis(panely.panelPopis.CreateGraphics(), true, true);
+				using (Graphics g = panely.panelPopis.CreateGraphics()) this.KrPopis(g, true, true);
 			}
 		}
 		private void EventKresliHorni(object sender, PaintEventArgs e)
@@ -1231,7 +1233,7 @@ namespace Rodokmen2
 				// A system repaint clears the drawn flag first, otherwise KrHorni would return at
 				// once after an earlier pass.
 				panelHorniNakreslen = false;
-				this.KrHorni(panely.panelHorni.CreateGraphics(), true);
+				using (Graphics g = panely.panelHorni.CreateGraphics()) this.KrHorni(g, true);
 			}
 		}
 		private void EventKresliDolni(object sender, PaintEventArgs e)
@@ -1239,7 +1241,7 @@ namespace Rodokmen2
 			if (databaze.ZakazEventKresleni == false)
 			{
 				panelDolniNakreslen = false;
-				this.KrDolni(panely.panelDolni.CreateGraphics());
+				using (Graphics g = panely.panelDolni.CreateGraphics()) this.KrDolni(g);
 			}
 		}
         private void EventKresliRovn(object sender, PaintEventArgs e)
@@ -1247,7 +1249,7 @@ namespace Rodokmen2
             if (databaze.ZakazEventKresleni == false)
             {
 				panelRovnNakreslen = false;
-                this.KrRovn(panely.panelRovn.CreateGraphics(), false);
+                using (Graphics g = panely.panelRovn.CreateGraphics()) this.KrRovn(g, false);
             }
         }
 
@@ -1598,6 +1600,7 @@ namespace Rodokmen2
                 (Panel)sender == panely.panelPopis && oznacenoPredMouseDown && !dosloKPosunu)
             {
                 doubleClickClovek = false;
+				if (casovac != null) casovac.Dispose(); // nahrazeny casovac uz nesmi dobehnout
 				casovac = new System.Timers.Timer();
 				casovac.Elapsed += new ElapsedEventHandler(kontrolaDoubleClick);
 				casovac.Interval = 500;
@@ -1804,7 +1807,9 @@ namespace Rodokmen2
                     hodnotyCasu[1] = "";
                     vykreslit[0, 11] = false;
                     hodnotyStr[11] = "";
+                    vykreslit[0, 12] = false;
                     hodnotyStr[12] = "";
+                    vykreslit[0, 13] = false;
                     hodnotyStr[13] = "";
                 }
                 vykreslit[1, 2] = vlast.checkBox17.Checked;
@@ -2063,6 +2068,7 @@ namespace Rodokmen2
 			krok.dilciKroky.Add(kre);
 			kre=new Krok.DilciKrok();
 			kre.SetClovekBezObrazku(this);
+			kre.clovek.predek = staryPredek; // predek uz ukazuje na novou matku
 			kre.zpet=new Krok.DilciKrok.Delegat(databaze.UpravKrokBezObrazku);
 			kre.vpred=new Krok.DilciKrok.Delegat(databaze.UpravKrokBezObrazku);
 			krok.dilciKroky.Add(kre);

@@ -394,18 +394,19 @@ namespace Rodokmen2
             contextMenuClovek.Show(control, x, y);
 
             // Writes the checked state back to the person. If no item is checked, VelikostIndex is
-            // left unchanged.
+            // left unchanged. Show does not wait for the menu to close, so the state is still the
+            // person's own; only a changed value is assigned, because the setters mark the database
+            // changed.
             for (int i = 0; i < menuVelikItem.Length; i++)
             {
-                if (menuVelikItem[i].Checked)
+                if (menuVelikItem[i].Checked && clovek.prep.VelikostIndex != i)
                 {
                     clovek.prep.VelikostIndex = i;
                 }
             }
 
-            // Assigning tucne goes through its setter, so the database is marked changed whenever
-            // clovek is set in Prepocty, even if the value did not change.
-            clovek.prep.tucne = menuVelikItemTucne.Checked;
+            if (clovek.prep.tucne != menuVelikItemTucne.Checked)
+                clovek.prep.tucne = menuVelikItemTucne.Checked;
         }
 
         /// <summary>
@@ -440,16 +441,17 @@ namespace Rodokmen2
 
             contextMenuLide.Show(control, x, y);
 
-            // Writes the size and bold state back in the same way as ZobrazClovek. Each assignment
-            // also fires DataZmenena through the setters.
+            // Writes the size and bold state back in the same way as ZobrazClovek, only where it
+            // changed.
             for (int i = 0; i < menuLideVelikItem.Length; i++)
             {
-                if (menuLideVelikItem[i].Checked)
+                if (menuLideVelikItem[i].Checked && clovek.prep.VelikostIndex != i)
                 {
                     clovek.prep.VelikostIndex = i;
                 }
             }
-            clovek.prep.tucne = menuLideVelikItemTucne.Checked;
+            if (clovek.prep.tucne != menuLideVelikItemTucne.Checked)
+                clovek.prep.tucne = menuLideVelikItemTucne.Checked;
         }
     }
 }

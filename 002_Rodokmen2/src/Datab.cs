@@ -419,7 +419,7 @@ namespace Rodokmen2
                         datab[partneri[i]].partner = partneri[1];
                     }
                 }
-                PrepisPotomky(partneri[0], partneri[1]);
+                Pridej(dilciKroky, PrepisPotomky(partneri[0], partneri[1]));
             }
             // odebrani vztahu
             Krok.DilciKrok krokVztahy = new Krok.DilciKrok();
@@ -500,13 +500,18 @@ namespace Rodokmen2
             return dilciKroky;
         }
 
-        private void PrepisPotomky(int odkud, int kam)
+        private ArrayList PrepisPotomky(int odkud, int kam)
         {
+            ArrayList dilciKroky = new ArrayList();
             for (int i = 0; i < pocet; i++)
             {
                 if (datab[i].predek == odkud)
+                {
+                    dilciKroky.Add(new Krok.DilciKrok(datab[i], UpravKrokBezObrazku, UpravKrokBezObrazku));
                     datab[i].predek = kam;
+                }
             }
+            return dilciKroky;
         }
 
         #endregion odstraneni cloveka
@@ -636,7 +641,7 @@ namespace Rodokmen2
                 // Entries may have been changed in place to boxed ints, so Convert reads them
                 // whatever their type.
                 int index = System.Convert.ToInt32(prekreslitSeznam[i]);
-                if (index >= 0 && index <= pocet)
+                if (index >= 0 && index < pocet)
                     prekreslit[index] = true;
             }
             
@@ -713,7 +718,7 @@ namespace Rodokmen2
                 datab[i].SmazPanely();
                 prekreslit[i] = true;
             }
-            formChild.panel.CreateGraphics().Clear(Color.White);
+            using (Graphics g = formChild.panel.CreateGraphics()) g.Clear(Color.White);
             Prekresli(prekreslit, true);
             ZakazEventKresleni = false;
         }

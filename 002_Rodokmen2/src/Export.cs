@@ -43,16 +43,18 @@ namespace Rodokmen2
                 MessageBox.Show("Nemá smysl ukládat rodopisné schéma bez jediné osoby.", "Chyba ukládání obrázku", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // A 1x1 placeholder, replaced by the export result.
-            Bitmap hlavniObrazek = new Bitmap(1, 1);
+            // Set by the export result.
+            Bitmap hlavniObrazek = null;
             NastaveniExportu nastaveni = null;
 
-            ExportProtacovanyNastavHlavni frmNastExportu=new ExportProtacovanyNastavHlavni(false);
-            if(frmNastExportu.ShowDialog()!=DialogResult.OK)
+            using (ExportProtacovanyNastavHlavni frmNastExportu=new ExportProtacovanyNastavHlavni(false))
             {
-                return;
+                if(frmNastExportu.ShowDialog()!=DialogResult.OK)
+                {
+                    return;
+                }
+                nastaveni = frmNastExportu.nastaveni;
             }
-            nastaveni = frmNastExportu.nastaveni;
 
             try
             {
@@ -87,29 +89,50 @@ namespace Rodokmen2
                 return;
             }
 
-            if(imgFormat[vybranyImgFormat]==ImageFormat.Jpeg)
+            try
             {
-                try
+                if(imgFormat[vybranyImgFormat]==ImageFormat.Jpeg)
                 {
-                    // Quality is on a 0 to 100 scale.
-                    long qualityParam = 94; //jakosti jpg obrázku v procentech (vyšší kvalita rychleji roste velikost souboru)
-                    EncoderParameter qualityParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, qualityParam);
-                    EncoderParameters parameters = new EncoderParameters(1);
-                    parameters.Param[0] = qualityParameter;
-                    // If no encoder has this MIME type, this is null, and the catch below saves
-                    // with default settings.
-                    ImageCodecInfo jpegCodec = GetEncoderInfo("image/jpeg");
-                    hlavniObrazek.Save(soubor, jpegCodec, parameters);
+                    try
+                    {
+                        // Quality is on a 0 to 100 scale.
+                        long qualityParam = 94; //jakosti jpg obrázku v procentech (vyšší kvalita rychleji roste velikost souboru)
+                        EncoderParameter qualityParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, qualityParam);
+                        EncoderParameters parameters = new EncoderParameters(1);
+                        parameters.Param[0] = qualityParameter;
+                        // If no encoder has this MIME type, this is null, and the catch below saves
+                        // with default settings.
+                        ImageCodecInfo jpegCodec = GetEncoderInfo("image/jpeg");
+                        hlavniObrazek.Save(soubor, jpegCodec, parameters);
+                    }
+                    catch
+                    {
+                        //pokud se nezdaří uložit s kvalitou, uložím jako obyčejný jpg
+                        hlavniObrazek.Save(soubor, imgFormat[vybranyImgFormat]);
+                    }
                 }
-                catch
+                else
                 {
-                    //pokud se nezdaří uložit s kvalitou, uložím jako obyčejný jpg
                     hlavniObrazek.Save(soubor, imgFormat[vybranyImgFormat]);
                 }
             }
-            else
+            catch (Exception ex)
             {
-                hlavniObrazek.Save(soubor, imgFormat[vybranyImgFormat]);
+                MessageBox.Show("Ukládání souboru se nezdařilo.\n\nDůvod chyby: " + ex.Message, "Chyba práce se souborem", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // the half-written file is closed and deleted, as after a failed export
+                try
+                {
+                    soubor.Close();
+                    File.Delete(cestaKSouboru);
+                }
+                catch
+                {
+                }
+                return;
+            }
+            finally
+            {
+                hlavniObrazek.Dispose();
             }
 
             // Closing flushes the image and releases the file, which other programs cannot open

@@ -451,6 +451,8 @@ namespace Rodokmen2
 
 					try {
 						NactiPopis();
+						// nactena data nesou priznak puvodniho souboru, kopie je ale uzivatelska
+						data.systemove = false;
 					}
 					catch (Exception e) {
 						Odstranit();
@@ -470,6 +472,9 @@ namespace Rodokmen2
 					cesta = cestaKUlozeni(nastaveni.nazev.Length==0?"schema":nastaveni.nazev);
 					ZkopirujUdajeDoNahledu();
 					Uloz();
+					// Uloz chybu uz oznamil; schema bez souboru se do seznamu neprida
+					if (!File.Exists(cesta))
+						throw new Exception("storno");
 				}
 			}
 
@@ -521,6 +526,7 @@ namespace Rodokmen2
 
 					// deserializace dat
 					IFormatter formatter = new BinaryFormatter();
+					formatter.Binder = new Static.TypySchematu();
 					data = (UkladanaData)formatter.Deserialize(stream);
 				}
 				catch (Exception e)
@@ -739,6 +745,12 @@ namespace Rodokmen2
 					"Potvrzení odstranění", MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.Yes)
 				{
 					((Schema)comboBoxSchema.Items[i]).Odstranit();
+					// Odstranit chybu mlcky pohlti; soubor, ktery zustal, zustava i v seznamu
+					if (File.Exists(((Schema)comboBoxSchema.Items[i]).cesta))
+					{
+						MessageBox.Show("Grafické schéma se nepodařilo odstranit.", "Chyba odstranění", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
 					comboBoxSchema.Items.RemoveAt(i);
 					Aktualizuj();
 				}
@@ -964,7 +976,8 @@ namespace Rodokmen2
 			else
 			{
 				Bitmap b = new Bitmap(pictureBoxNahled.Width/4,pictureBoxNahled.Height/4);
-				Graphics.FromImage(b).Clear(SystemColors.Control);
+				using (Graphics g = Graphics.FromImage(b))
+					g.Clear(SystemColors.Control);
 				pictureBoxNahled.Image = b;
 			}
 		}

@@ -18,6 +18,7 @@ namespace Rodokmen2 {
 			casovac = new System.Timers.Timer();
 			casovac.Elapsed += new ElapsedEventHandler(Blik);
 			casovac.Interval = 300;
+			casovac.SynchronizingObject = this; // Blik na vlákně okna, ne na vlákně z poolu
 
 			napoveda = new StatusBarPanel();
 			pozice = new StatusBarPanel();
@@ -102,9 +103,9 @@ namespace Rodokmen2 {
 		// metoda volaná při vypršení intervalu casovac
 		// střídá barvu pozadí napoveda, dokud blikCislo nedosáhne 8
 		private void Blik(object sender, ElapsedEventArgs e) {
-			// Runs on a thread-pool thread, since System.Timers.Timer has no SynchronizingObject
-			// set here; barva and blikCislo are written off the UI thread while DrawItem reads
-			// them.
+			// Runs on the window's thread through SynchronizingObject; a tick queued before Stop
+			// arrives after it, so it is dropped and the colour stays as Stop left it.
+			if(!casovac.Enabled) return;
 			barva = (barva == SystemColors.Control) ? Color.Yellow : SystemColors.Control;
 
 			// The toggle happens first, so the check sees the count from before this tick;
@@ -125,7 +126,7 @@ namespace Rodokmen2 {
 			kresli.Clear(barva); // barva pozadí při bliknutí
 			// Only the owner-drawn help panel reaches this handler, so the whole cleared area is
 			// that panel; the text is drawn at a fixed 10,5 offset.
-			kresli.DrawString(textNapoveda, this.Font, new SolidBrush(SystemColors.ControlText), new Point(10, 5));
+			kresli.DrawString(textNapoveda, this.Font, SystemBrushes.ControlText, new Point(10, 5));
 		}
 
 	}

@@ -338,6 +338,23 @@ namespace Rodokmen2
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
+			// the zoom is checked before anything is written, so an OK refused for the zoom leaves the
+			// settings as they were
+			try
+			{
+				float zoom = (float)Convert.ToSingle(textBoxZoomZnak.Text);
+				if (zoom <= 0) throw new Exception("Záporné číslo");
+				this.znakOsoby.zoom = zoom;
+			}
+			catch
+			{
+				this.tabPage2.Show();
+				this.textBoxZoomZnak.Focus();
+				this.textBoxZoomZnak.SelectAll();
+				MessageBox.Show("Zoom na kartě znak osoby musí být kladné číslo", "Chyba zadání", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+
 			// všeobecné
 			this.nazev = textBoxNazev.Text;
 			this.popis = richTextBoxPopis.Text;
@@ -348,19 +365,6 @@ namespace Rodokmen2
 			this.znakOsoby.obrazky.kreslitTransp = this.checkBoxKrTranspZnak.Checked;
 			this.znakOsoby.kresliRam = this.checkBoxRamZnak.Checked;
 			this.znakOsoby.kresliRamObrazkuMistoZnaku = this.checkBoxRamObrazek.Checked;
-			try
-			{
-				this.znakOsoby.zoom = (float)Convert.ToSingle(textBoxZoomZnak.Text);
-				if (this.znakOsoby.zoom <= 0) throw new Exception("Záporné číslo");
-			}
-			catch
-			{
-				this.tabPage2.Show();
-				this.textBoxZoomZnak.Focus();
-				this.textBoxZoomZnak.SelectAll();
-				MessageBox.Show("Zoom na kartě znak osoby musí být kladné číslo", "Chyba zadání", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return;
-			}
 			this.znakOsoby.obrazky.skrtatMrtve = this.checkBoxSkrtatMrtve.Checked;
 			this.znakOsoby.kresliVekVeZnaku = this.checkBoxVekVeZnaku.Checked;
 			this.znakOsoby.obrazky.muz[0] = this.pictureBoxExportMuz0.obr;
@@ -655,11 +659,13 @@ namespace Rodokmen2
 		{
 			try
 			{
-				Stream stream = new FileStream(cesta, FileMode.Open);
-				IFormatter formatter = new BinaryFormatter();
-				this.SerZpetne((SerNastaveni)formatter.Deserialize(stream));
-				stream.Flush();
-				stream.Close();
+				using (Stream stream = new FileStream(cesta, FileMode.Open))
+				{
+					IFormatter formatter = new BinaryFormatter();
+					formatter.Binder = new Static.TypySchematu();
+					this.SerZpetne((SerNastaveni)formatter.Deserialize(stream));
+					stream.Flush();
+				}
 			}
 			catch(Exception a)
 			{
@@ -672,6 +678,7 @@ namespace Rodokmen2
 		public void NactiZeStreamu(System.IO.Stream stream)
 		{
 			IFormatter formatter = new BinaryFormatter();
+			formatter.Binder = new Static.TypySchematu();
 			this.SerZpetne((SerNastaveni)formatter.Deserialize(stream));
 		}
 
@@ -683,11 +690,12 @@ namespace Rodokmen2
 			string nazevSouboru = fileDialog.FileName;
 			try
 			{
-				Stream stream = new FileStream(nazevSouboru, FileMode.Create);
-				IFormatter formatter = new BinaryFormatter();
-				formatter.Serialize(stream, this.SerPriprava());
-				stream.Flush();
-				stream.Close();
+				using (Stream stream = new FileStream(nazevSouboru, FileMode.Create))
+				{
+					IFormatter formatter = new BinaryFormatter();
+					formatter.Serialize(stream, this.SerPriprava());
+					stream.Flush();
+				}
 			}
 			catch(Exception a)
 			{

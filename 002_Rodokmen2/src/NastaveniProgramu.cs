@@ -63,18 +63,25 @@ namespace Rodokmen2
             String nazev = (String)comboBoxFont.Items[e.Index];
             StringFormat sf = new StringFormat();
             sf.LineAlignment = StringAlignment.Center;
+            SolidBrush pozadi = new SolidBrush(e.BackColor);
+            SolidBrush popredi = new SolidBrush(e.ForeColor);
 
-            g.FillRectangle(new SolidBrush(e.BackColor), e.Bounds);
+            g.FillRectangle(pozadi, e.Bounds);
             // Some families cannot build a regular 9 pt font, so Arial is used to draw their name
             // instead.
             try
             {
-                g.DrawString(nazev, new Font(nazev, 9), new SolidBrush(e.ForeColor), new PointF(e.Bounds.X, e.Bounds.Y + e.Bounds.Height / 2), sf);
+                using (Font pismo = new Font(nazev, 9))
+                    g.DrawString(nazev, pismo, popredi, new PointF(e.Bounds.X, e.Bounds.Y + e.Bounds.Height / 2), sf);
             }
             catch
             {
-                g.DrawString(nazev, new Font("Arial", 9), new SolidBrush(e.ForeColor), new PointF(e.Bounds.X, e.Bounds.Y + e.Bounds.Height / 2), sf);
+                using (Font pismo = new Font("Arial", 9))
+                    g.DrawString(nazev, pismo, popredi, new PointF(e.Bounds.X, e.Bounds.Y + e.Bounds.Height / 2), sf);
             }
+            pozadi.Dispose();
+            popredi.Dispose();
+            sf.Dispose();
         }
 
         // Určení velikosti kresby jména písma jeho písmem
@@ -85,11 +92,13 @@ namespace Rodokmen2
             SizeF velik;
             try
             {
-                velik = g.MeasureString(nazev, new Font(nazev, 9));
+                using (Font pismo = new Font(nazev, 9))
+                    velik = g.MeasureString(nazev, pismo);
             }
             catch
             {
-                velik = g.MeasureString(nazev, new Font("Arial", 9));
+                using (Font pismo = new Font("Arial", 9))
+                    velik = g.MeasureString(nazev, pismo);
             }
             // OwnerDrawVariable asks for each row's size; the extra pixel keeps rows from
             // touching.

@@ -99,6 +99,8 @@ namespace Rodokmen2
       Graphics gfx = Graphics.FromImage( bmp );
       gfx.Clear( Color.White );
       Nastav( bmp );
+      gfx.Dispose();
+      bmp.Dispose();
     }
 
     public Obrazek( string cesta, bool kontrolovatVelikost )
@@ -144,8 +146,9 @@ namespace Rodokmen2
     private void Nastav( string cesta )
     {
       Image obr = Image.FromFile( cesta );
-      FileStream divokyFStream = new FileStream( cesta, FileMode.Open, FileAccess.Read, FileShare.Read );
-      Nastav( divokyFStream );
+      obr.Dispose();
+      using ( FileStream divokyFStream = new FileStream( cesta, FileMode.Open, FileAccess.Read, FileShare.Read ) )
+        Nastav( divokyFStream );
     }
 
     /// <summary>
@@ -217,6 +220,7 @@ namespace Rodokmen2
 
           Graphics g = Graphics.FromImage( mensiObr );
           g.DrawImage( obr, new Rectangle( 0, 0, mensiObr.Width, mensiObr.Height ) );
+          g.Dispose();
 
           memStreamLepsi.SetLength( 0 );
           memStreamLepsi.Seek( 0, SeekOrigin.Begin );
@@ -267,6 +271,7 @@ namespace Rodokmen2
 
     public Image GetObr()
     {
+      memStream.Seek( 0, SeekOrigin.Begin );
       return SRozlisenim( Image.FromStream( memStream ) );
     }
 

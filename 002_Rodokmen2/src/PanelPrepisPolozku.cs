@@ -315,7 +315,7 @@ namespace Rodokmen2
                 }
 
                 // A filled-in death date forces the deceased tick on, even if the user cleared it.
-                if ((textBoxes[vyska - 2, 1].Text != "") && zobrDatumUmrti)
+                if (zobrDatumUmrti && (textBoxes[vyska - 2, 1].Text != ""))
                     checkBoxes[vyska - 1].Checked = true;
 
                 // For a normal edit, the undo step is added before the new values are written.
@@ -363,6 +363,8 @@ namespace Rodokmen2
             // The panel is removed only here, and only after validation has passed or the edit was
             // cancelled.
             clovek.panel.Controls.Remove(panel);
+            panel.Dispose();
+            toolTip1.Dispose();
             clovek.zobrazenPanel = false;
             clovek.databaze.zobrazenPanelRychlaZmena = false;
             clovek.databaze.PridatKPrekresleni(clovek.cislo);

@@ -230,50 +230,56 @@ namespace Rodokmen2
     {
       try
       {
-        RegistryKey klic = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "" ) );
-        RegistryKey klicBarvy = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "barvy" ) );
-
-        for ( int i = 0; i < vlastniBarvy.Length; i++ )
+        // every key is closed on leaving, also after a failed write
+        using ( RegistryKey klic = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "" ) ) )
+        using ( RegistryKey klicBarvy = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "barvy" ) ) )
         {
-          klicBarvy.SetValue( "vlastniBarva" + i.ToString(), vlastniBarvy[i].ToString() );
-        }
+          for ( int i = 0; i < vlastniBarvy.Length; i++ )
+          {
+            klicBarvy.SetValue( "vlastniBarva" + i.ToString(), vlastniBarvy[i].ToString() );
+          }
 
-        klic.SetValue( "zobrClovek", ZobrazitPanelClovek );
-        klic.SetValue( "zobrStandard", ZobrazitPanelStandardni );
+          klic.SetValue( "zobrClovek", ZobrazitPanelClovek );
+          klic.SetValue( "zobrStandard", ZobrazitPanelStandardni );
 
-        klic.SetValue( "navigatorX", Navigator.X.ToString() );
-        klic.SetValue( "navigatorY", Navigator.Y.ToString() );
+          klic.SetValue( "navigatorX", Navigator.X.ToString() );
+          klic.SetValue( "navigatorY", Navigator.Y.ToString() );
 
-        klic.SetValue( "vlastnostiX", Vlastnosti.X.ToString() );
-        klic.SetValue( "vlastnostiY", Vlastnosti.Y.ToString() );
-        klic.SetValue( "vlastnostiWidth", Vlastnosti.Width.ToString() );
-        klic.SetValue( "vlastnostiHeight", Vlastnosti.Height.ToString() );
+          klic.SetValue( "vlastnostiX", Vlastnosti.X.ToString() );
+          klic.SetValue( "vlastnostiY", Vlastnosti.Y.ToString() );
+          klic.SetValue( "vlastnostiWidth", Vlastnosti.Width.ToString() );
+          klic.SetValue( "vlastnostiHeight", Vlastnosti.Height.ToString() );
 
-        klic.SetValue( "zobrVlastnosti", ZobrazovatVlastnosti );
-        klic.SetValue( "zobrNavigator", ZobrazovatNavigator );
+          klic.SetValue( "zobrVlastnosti", ZobrazovatVlastnosti );
+          klic.SetValue( "zobrNavigator", ZobrazovatNavigator );
 
-        tiskNastaveni.UlozDoRegistru( Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "tisk" ) ) );
-        nastaveniExportu.UlozDoRegistru( Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "export" ) ) );
+          using ( RegistryKey klicTisk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "tisk" ) ) )
+            tiskNastaveni.UlozDoRegistru( klicTisk );
+          using ( RegistryKey klicExport = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "export" ) ) )
+            nastaveniExportu.UlozDoRegistru( klicExport );
 
-        klic.SetValue( "nacitatPoziciNahledu", nacitatPoziciPanelu );
-        klic.SetValue( "priStartuNavod", priStartuNavod );
-        klic.SetValue( "vlastInfoFont", vlastInfoFont );
-        // An int, so it is stored as a DWORD; NactiDalsiNastaveni reads it back with an (int)
-        // cast.
-        klic.SetValue( "vlastInfoVelik", vlastInfoVelik );
-        klic.SetValue( "vlastInfoNapoveda", vlastInfoNapoveda );
-        klic.SetValue( "vyblikavatNapovedu", vyblikavatNapovedu );
-        klic.SetValue( "zobrazovatToolTip", zobrazovatToolTip );
-        klic.SetValue( "poVlozeniRychlaZmena", poVlozeniRychlaZmena );
+          klic.SetValue( "nacitatPoziciNahledu", nacitatPoziciPanelu );
+          klic.SetValue( "priStartuNavod", priStartuNavod );
+          klic.SetValue( "vlastInfoFont", vlastInfoFont );
+          // An int, so it is stored as a DWORD; NactiDalsiNastaveni reads it back with an (int)
+          // cast.
+          klic.SetValue( "vlastInfoVelik", vlastInfoVelik );
+          klic.SetValue( "vlastInfoNapoveda", vlastInfoNapoveda );
+          klic.SetValue( "vyblikavatNapovedu", vyblikavatNapovedu );
+          klic.SetValue( "zobrazovatToolTip", zobrazovatToolTip );
+          klic.SetValue( "poVlozeniRychlaZmena", poVlozeniRychlaZmena );
 
-        RegistryKey klicsvat = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "rychlaZmena" ) );
-        for ( int i = 0; i < Popisky.vlastOsobyRychlaZmena.Length; i++ )
-        {
-          klicsvat.SetValue( "string" + i.ToString(), Popisky.vlastOsobyRychlaZmena[i] );
-        }
-        for ( int i = 0; i < Popisky.vlastDatumuRychlaZmena.Length; i++ )
-        {
-          klicsvat.SetValue( "datum" + i.ToString(), Popisky.vlastDatumuRychlaZmena[i] );
+          using ( RegistryKey klicsvat = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "rychlaZmena" ) ) )
+          {
+            for ( int i = 0; i < Popisky.vlastOsobyRychlaZmena.Length; i++ )
+            {
+              klicsvat.SetValue( "string" + i.ToString(), Popisky.vlastOsobyRychlaZmena[i] );
+            }
+            for ( int i = 0; i < Popisky.vlastDatumuRychlaZmena.Length; i++ )
+            {
+              klicsvat.SetValue( "datum" + i.ToString(), Popisky.vlastDatumuRychlaZmena[i] );
+            }
+          }
         }
       }
       catch

@@ -368,14 +368,14 @@ namespace Rodokmen2
                 }
                 // The stream stays open with FileShare.Read, so while the tree is open, other
                 // programs can read the file but not write it.
-                souborPom = new FileStream(cesta, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
+                souborPom = new FileStream(cesta, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
                 otevrenoJenKeCteni = false;
             }
             catch
             {
                 try
                 {
-                    souborPom = new FileStream(cesta, FileMode.OpenOrCreate, FileAccess.Read, FileShare.Read);
+                    souborPom = new FileStream(cesta, FileMode.Open, FileAccess.Read, FileShare.Read);
                     if (jenKeCteni || MessageBox.Show("Soubor je možné otevřít jen ke čtení. Data bude možné uložit jen do jiného souboru.\n\nChcete pokračovat?", "Jen ke čtení", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         otevrenoJenKeCteni = true;

@@ -25,6 +25,32 @@ namespace Rodokmen2
     }
 
     /// <summary>
+    /// Binder for reading a graphic scheme (*.rpngv), which may come from elsewhere: only the types
+    /// that a scheme stores are made, the program's own, primitives and enums, the pictures and
+    /// colours of System.Drawing, the picture's MemoryStream and its thumbnail's delegate. Any
+    /// other type stops the deserialization with a SerializationException.
+    /// </summary>
+    public class TypySchematu : SerializationBinder
+    {
+      private static readonly string[] povolene = {
+        "System.IO.MemoryStream", "System.DelegateSerializationHolder", "System.DelegateSerializationHolder+DelegateEntry",
+        "System.Reflection.MemberInfoSerializationHolder", "System.Drawing.Bitmap", "System.Drawing.Color",
+        "System.Drawing.Size", "System.Drawing.Point" };
+
+      public override Type BindToType( string assemblyName, string typeName )
+      {
+        Type typ = Type.GetType( typeName + ", " + assemblyName );
+        Type prvek = typ;
+        while ( prvek != null && prvek.IsArray )
+          prvek = prvek.GetElementType();
+        if ( prvek != null && ( prvek.Assembly == typeof( Static ).Assembly || prvek.IsPrimitive || prvek.IsEnum ||
+          prvek == typeof( string ) || Array.IndexOf( povolene, prvek.FullName ) >= 0 ) )
+          return typ;
+        throw new SerializationException( "Nepovolený typ v souboru: " + typeName );
+      }
+    }
+
+    /// <summary>
     /// Creates the folder if needed. The returned path ends in a backslash, so callers append a
     /// file name directly.
     /// </summary>

@@ -63,8 +63,8 @@ namespace Rodokmen2
             zarovnani = vztah.zarovnani;
             barva = vztah.barva;
 
-            hodnotyStr = vztah.hodnotyStr;
-            zobrazit = vztah.zobrazit;
+            hodnotyStr = (string[])vztah.hodnotyStr.Clone();
+            zobrazit = (bool[])vztah.zobrazit.Clone();
             ikona = new Obrazek(vztah.ikona);
         }
     }

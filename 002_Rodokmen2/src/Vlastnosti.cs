@@ -109,6 +109,7 @@ namespace Rodokmen2
 															new RectangleF(0, y, sirkaLevy, vyska), format);
 												grfx.DrawString(prava, fonty.GetFont(pravaTucne ? FontStyle.Bold : FontStyle.Regular), Brushes.Black,
 															new RectangleF(sirkaLevy + mezeraUprostred, y, sirkaPravy, vyska), format);
+												format.Dispose();
 								}
 						}
 						public class ObrazekVlast : Radek
@@ -184,6 +185,7 @@ namespace Rodokmen2
 										formatNap.Alignment = StringAlignment.Center;
 										grfx.DrawString(text, fonty.GetFont(FontStyle.Italic), Brushes.Black,
 												new RectangleF(0, y, sirkaLevy + sirkaPravy + mezeraUprostred, vyska), formatNap);
+										formatNap.Dispose();
 								}
 						}
 						public class Mezera : Radek
@@ -239,6 +241,13 @@ namespace Rodokmen2
 								if (fontStyle == FontStyle.Bold) return tucny;
 								if (fontStyle == FontStyle.Italic) return kurziva;
 								return obyc;
+						}
+
+						public void Dispose()
+						{
+								obyc.Dispose();
+								tucny.Dispose();
+								kurziva.Dispose();
 						}
 				}
 
@@ -305,6 +314,7 @@ namespace Rodokmen2
 				private void SmazPlochu()
 				{
 						// A 1x1 bitmap gives panel_Paint something to draw while showing nothing.
+						if (bitmapa != null) bitmapa.Dispose();
 						bitmapa = new Bitmap(1, 1);
 						panel.Invalidate();
 				}
@@ -622,7 +632,9 @@ namespace Rodokmen2
 						poziceV[i + 1] = poziceV[i] + ((Radek)radky[i]).Vyska(grfx, sirkaPrveBunky, sirkaPrvni, mezeraUprostred, fonty) + mezeraNad;
 				}
 				celkovaVyska = poziceV[poziceV.Length - 1];
+				grfx.Dispose();
 				
+				if (bitmapa != null) bitmapa.Dispose();
 				bitmapa = new Bitmap(sirkaCele, celkovaVyska);
 				grfx = Graphics.FromImage(bitmapa);
 				grfx.Clear(Color.White);
@@ -631,6 +643,8 @@ namespace Rodokmen2
 				{
 						((Radek)radky[i]).Kresli(grfx, sirkaPrveBunky, sirkaPrvni, mezeraUprostred, fonty, poziceV[i], poziceV[i + 1] - poziceV[i]);
 				}
+				grfx.Dispose();
+				fonty.Dispose();
 
 				// Sizing the panel to the bitmap lets panelDock's AutoScroll provide scroll bars.
 				panel.Width = bitmapa.Width;
