@@ -566,6 +566,7 @@ namespace Rodokmen2
 				KrCaruVodorovne(g, cary.caraRovnLeva, cary.caraRovnProstr, cary.caraRovnPrava, cary.zoomCarRovn, spojCara.Left, spojCara.Right,
 					spojCara.Y + clovek.prep.pozice(1) / 2f, atributyRovn);
 			}
+			Font fontVztahu = PrepoctenyFont(popisVztahu.pismo.font, meritko);
 			for (int i = 0; i < databaze.vztahy.Count; i++)
 			{
 				Vztah vztah = (Vztah)databaze.vztahy[i];
@@ -591,7 +592,6 @@ namespace Rodokmen2
 				}
 				if (text.Trim() == "")
 					continue;
-				Font font = PrepoctenyFont(popisVztahu.pismo.font, meritko);
 				StringFormat sf = new StringFormat();
 				sf.LineAlignment = StringAlignment.Far;
 				float pozice = x1 + (x2 - x1) / 2f;
@@ -608,10 +608,11 @@ namespace Rodokmen2
 				}
 				float vyskaCary = cary.caraRovnProstr.Height * cary.zoomCarRovn * meritko;
 				Color barva = popisVztahu.nahraditBarvuPisma ? vztah.barva : popisVztahu.pismo.barva;
-				g.DrawString(text, font, new SolidBrush(barva), pozice, y - vyskaCary / 2 - Prepocet(popisVztahu.mezeraCaraPodText), sf);
+				g.DrawString(text, fontVztahu, new SolidBrush(barva), pozice, y - vyskaCary / 2 - Prepocet(popisVztahu.mezeraCaraPodText), sf);
 			}
 
 			// čáry od spojovací čáry rodičů nahoru k dětem a popisky vztahu k předkům
+			Font fontKPredkum = PrepoctenyFont(kPredkum.pismo.font, meritko);
 			for (int i = 0; i < pocet; i++)
 			{
 				Clovek clovek = databaze[i];
@@ -626,8 +627,7 @@ namespace Rodokmen2
 				string text = clovek.TextKVypsaniKPredkum();
 				if (text == "")
 					continue;
-				Font font = PrepoctenyFont(kPredkum.pismo.font, meritko);
-				Size vel = Size.Ceiling(g.MeasureString(text, font));
+				Size vel = Size.Ceiling(g.MeasureString(text, fontKPredkum));
 				int mezera = Prepocet(kPredkum.mezeraMeziTextemAKrajem);
 				vel.Width += 2 * mezera;
 				vel.Height += 2 * mezera;
@@ -641,7 +641,7 @@ namespace Rodokmen2
 				else
 					posy = dolniY - vel.Height - Prepocet(kPredkum.mezeraDole);
 				Rectangle obdelnik = new Rectangle((int)x - vel.Width / 2, (int)posy, vel.Width, vel.Height);
-				KrText(g, text, font, kPredkum.nahraditBarvuPisma ? clovek.barvaKPredkum : kPredkum.pismo.barva, obdelnik,
+				KrText(g, text, fontKPredkum, kPredkum.nahraditBarvuPisma ? clovek.barvaKPredkum : kPredkum.pismo.barva, obdelnik,
 					kPredkum.kresliPodklad, kPredkum.podklad, kPredkum.kresliRam, kPredkum.ram);
 			}
 		}
@@ -659,6 +659,7 @@ namespace Rodokmen2
 		private void KrSpecVztahySchema(Graphics g, OsobaSchema[] osoby)
 		{
 			NastaveniGrafickehoVystupu.SpecVztahy spec = schema.specVztahy;
+			Font font = PrepoctenyFont(spec.pismo.font, meritko);
 			for (int i = 0; i < databaze.vztahy.Count; i++)
 			{
 				Vztah vztah = (Vztah)databaze.vztahy[i];
@@ -692,7 +693,6 @@ namespace Rodokmen2
 				for (int k = 0; k < vztah.hodnotyStr.Length; k++)
 					if (vztah.zobrazit[k + 2] && vztah.hodnotyStr[k] != "")
 						text += (text == "" ? "" : " ") + vztah.hodnotyStr[k];
-				Font font = PrepoctenyFont(spec.pismo.font, meritko);
 				Rectangle obdelnikTextu = Rectangle.Empty;
 				if (text != "")
 				{

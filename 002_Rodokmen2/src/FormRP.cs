@@ -1521,67 +1521,48 @@ namespace Rodokmen2
         }
 
         // Přidání označí novou osobu, okno Vlastnosti se proto překreslí.
-        private void rodičeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void PridatKOznacenemu(Action<Clovek> pridat)
         {
             Clovek clovek = OznacenyClovek();
             if (clovek == null)
                 return;
-            clovek.NoviRodice(false);
+            pridat(clovek);
             clovek.databaze.PrekreslitVlast();
+        }
+
+        private void rodičeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PridatKOznacenemu(c => c.NoviRodice(false));
         }
 
         private void partneraToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clovek clovek = OznacenyClovek();
-            if (clovek == null)
-                return;
-            clovek.NovyPartner();
-            clovek.databaze.PrekreslitVlast();
+            PridatKOznacenemu(c => c.NovyPartner());
         }
 
         private void synaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clovek clovek = OznacenyClovek();
-            if (clovek == null)
-                return;
-            clovek.NovySyn();
-            clovek.databaze.PrekreslitVlast();
+            PridatKOznacenemu(c => c.NovySyn());
         }
 
         private void dceruToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clovek clovek = OznacenyClovek();
-            if (clovek == null)
-                return;
-            clovek.NovaDcera();
-            clovek.databaze.PrekreslitVlast();
+            PridatKOznacenemu(c => c.NovaDcera());
         }
 
         private void zvířeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clovek clovek = OznacenyClovek();
-            if (clovek == null)
-                return;
-            clovek.NoveZvire();
-            clovek.databaze.PrekreslitVlast();
+            PridatKOznacenemu(c => c.NoveZvire());
         }
 
         private void bratraToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clovek clovek = OznacenyClovek();
-            if (clovek == null)
-                return;
-            clovek.NovySourozenec(Pohlavi.muz);
-            clovek.databaze.PrekreslitVlast();
+            PridatKOznacenemu(c => c.NovySourozenec(Pohlavi.muz));
         }
 
         private void sestruToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clovek clovek = OznacenyClovek();
-            if (clovek == null)
-                return;
-            clovek.NovySourozenec(Pohlavi.zena);
-            clovek.databaze.PrekreslitVlast();
+            PridatKOznacenemu(c => c.NovySourozenec(Pohlavi.zena));
         }
 
         private void kPředkoviToolStripMenuItem_Click(object sender, EventArgs e)
