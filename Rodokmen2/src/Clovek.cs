@@ -333,7 +333,7 @@ namespace Rodokmen2
 				// nastaveni pozice
 				panelP.Location = new Point(prep.pozice(x) - panelP.Size.Width / 2, panely.panelZnak.Location.Y + panely.panelZnak.Height);
 				// vlozeni bitmapy na panel
-				grfx.DrawImage((Image)bitmapaPanelPopis, new Rectangle(0, 0, panelP.Width, panelP.Height), 0, 0, panelP.Width, panelP.Height, GraphicsUnit.Pixel, oznaceno ? atribOznacenoPopis : atribNormalne);
+				grfx.DrawImage(bitmapaPanelPopis, new Rectangle(0, 0, panelP.Width, panelP.Height), 0, 0, panelP.Width, panelP.Height, GraphicsUnit.Pixel, oznaceno ? atribOznacenoPopis : atribNormalne);
 				return;
 			}
 
@@ -354,7 +354,7 @@ namespace Rodokmen2
 			}
 			bitmapaPanelPopis = new Bitmap(panelP.Size.Width, panelP.Size.Height);
 			Graphics grfxTmp;
-			grfxTmp = Graphics.FromImage((Image)bitmapaPanelPopis);
+			grfxTmp = Graphics.FromImage(bitmapaPanelPopis);
 			grfxTmp.Clear(Color.White);
 			if (naObrazovku)
 			{
@@ -371,7 +371,7 @@ namespace Rodokmen2
 			// vykreslim skorobilou lazku pro oddelovani textu jednotlivych osob od sebe
 			grfxTmp.FillRectangle(stetecSkoroBily, 0, 0, panelP.Width, vaha - 1);
 			// vlozeni bitmapy na panel
-			grfx.DrawImage((Image)bitmapaPanelPopis, new Rectangle(0, 0, panelP.Width, panelP.Height), 0, 0, panelP.Width, panelP.Height, GraphicsUnit.Pixel, oznaceno ? atribOznacenoPopis : atribNormalne);
+			grfx.DrawImage(bitmapaPanelPopis, new Rectangle(0, 0, panelP.Width, panelP.Height), 0, 0, panelP.Width, panelP.Height, GraphicsUnit.Pixel, oznaceno ? atribOznacenoPopis : atribNormalne);
 		}
 
 		// sestaveni textu pro panel popisku
@@ -446,7 +446,7 @@ namespace Rodokmen2
 		{
 			if (oznaceno && zobrObr == false)
 			{
-				grfx.DrawImage((Image)bitmapaPanelZnak, new Rectangle(0, 0, panel.Width, panel.Height), 0, 0, panel.Width, panel.Height, GraphicsUnit.Pixel, atribOznacenoZnak);
+				grfx.DrawImage(bitmapaPanelZnak, new Rectangle(0, 0, panel.Width, panel.Height), 0, 0, panel.Width, panel.Height, GraphicsUnit.Pixel, atribOznacenoZnak);
 			}
 			else if (oznaceno && zobrObr)
 			{
@@ -457,19 +457,19 @@ namespace Rodokmen2
 				Bitmap bitmapa = new Bitmap(panel.Width, panel.Height);
 
 				// nastaveni toho jak se bude kreslit
-				Graphics gr = Graphics.FromImage((Image)bitmapa);
+				Graphics gr = Graphics.FromImage(bitmapa);
 
-				gr.DrawImage((Image)bitmapaPanelZnak, new Rectangle(0, 0, panel.Width, panel.Height), 0, 0,
+				gr.DrawImage(bitmapaPanelZnak, new Rectangle(0, 0, panel.Width, panel.Height), 0, 0,
 					panel.Width, panel.Height, GraphicsUnit.Pixel, atribNormalne);
 				gr.FillRectangle(stetecPrusvitnyOznaceno, 0, 0, panel.Width, panel.Height);
-				grfx.DrawImage((Image)bitmapa, 0, 0);
+				grfx.DrawImage(bitmapa, 0, 0);
 				gr.Dispose();
 				bitmapa.Dispose();
 			}
 			else
 			{
 				// vlozeni bitmapy na panel
-				grfx.DrawImage((Image)bitmapaPanelZnak, new Rectangle(0, 0, panel.Width, panel.Height), 0, 0, panel.Width, panel.Height, GraphicsUnit.Pixel, atribNormalne);
+				grfx.DrawImage(bitmapaPanelZnak, new Rectangle(0, 0, panel.Width, panel.Height), 0, 0, panel.Width, panel.Height, GraphicsUnit.Pixel, atribNormalne);
 			}
 		}
 
@@ -523,7 +523,7 @@ namespace Rodokmen2
                 Size rozmerTvaru = new Size(prep.size(20), prep.size(20));
                 panelZnak.Size = rozmerTvaru;
                 bitmapaPanelZnak = new Bitmap(panelZnak.Width, panelZnak.Height);
-                grfx = Graphics.FromImage((Image)bitmapaPanelZnak);
+                grfx = Graphics.FromImage(bitmapaPanelZnak);
                 panelZnak.Location = new Point(prep.pozice(x) - panelZnak.Size.Width / 2, prep.pozice(y));
 
                 grfx.Clear(Color.White);
@@ -591,7 +591,7 @@ namespace Rodokmen2
                 veliObrNPStoupani73.Height = veliObrNPStoupani73.Height < prep.size(10) ? prep.size(10) : veliObrNPStoupani73.Height;
                 panelZnak.Size = new Size((int)veliObrNPStoupani73.Width, (int)veliObrNPStoupani73.Height);
                 bitmapaPanelZnak = new Bitmap(panelZnak.Width, panelZnak.Height);
-                grfx = Graphics.FromImage((Image)bitmapaPanelZnak);
+                grfx = Graphics.FromImage(bitmapaPanelZnak);
                 panelZnak.Location = new Point(prep.pozice(x) - panelZnak.Size.Width / 2, prep.pozice(y));
 
                 grfx.Clear(Color.White);
@@ -1205,7 +1205,7 @@ namespace Rodokmen2
             }
             // The width gets one line thickness added so the vertical line at the rightmost x is
             // covered too; for example, x1 = 100 and x2 = 300 at a thickness of 2 gives width 202.
-            return new Rectangle((int)x1, (int)y, x2 - x1 + prep.pozice(1), 1);
+            return new Rectangle(x1, y, x2 - x1 + prep.pozice(1), 1);
         }
 
 		// pomocne funkce vkladajici panelu eventy
@@ -2555,41 +2555,41 @@ namespace Rodokmen2
             NastavitPriznakyNenakresleno();
             if (bitmapy.panelZnak != null)
             {
-                Graphics grfxZnak = Graphics.FromImage((Image)bitmapy.panelZnak);
+                Graphics grfxZnak = Graphics.FromImage(bitmapy.panelZnak);
                 grfxZnak.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 KrZnak(grfxZnak, false, false);
             }
             if (bitmapy.panelPopis != null)
             {
-                Graphics grfxPopis = Graphics.FromImage((Image)bitmapy.panelPopis);
+                Graphics grfxPopis = Graphics.FromImage(bitmapy.panelPopis);
                 grfxPopis.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 KrPopis(grfxPopis, false, false);
             }
             if (bitmapy.panelHorni != null)
             {
-                Graphics grfxHorni = Graphics.FromImage((Image)bitmapy.panelHorni);
+                Graphics grfxHorni = Graphics.FromImage(bitmapy.panelHorni);
                 grfxHorni.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 KrHorni(grfxHorni, false);
             }           
 			if (bitmapy.panelKPredkovi != null)
 			{
-				Graphics grfxKPredkovi = Graphics.FromImage((Image)bitmapy.panelKPredkovi);
+				Graphics grfxKPredkovi = Graphics.FromImage(bitmapy.panelKPredkovi);
 				grfxKPredkovi.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
 				KrKPredkum(grfxKPredkovi);
 			}
             if (bitmapy.panelRovn != null)
             {
-                Graphics grfxRovn = Graphics.FromImage((Image)bitmapy.panelRovn);
+                Graphics grfxRovn = Graphics.FromImage(bitmapy.panelRovn);
                 grfxRovn.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 KrRovn(grfxRovn, false);
             }
             if (bitmapy.panelVztah != null)
             {
-                Graphics grfxVztah = Graphics.FromImage((Image)bitmapy.panelVztah);
+                Graphics grfxVztah = Graphics.FromImage(bitmapy.panelVztah);
                 // The relation label needs the horizontal line bitmap as well, because KrVztah
                 // paints the coloured relation line onto it; it is assumed to exist whenever
                 // panelVztah does.
-                Graphics grfxVztahRovn = Graphics.FromImage((Image)bitmapy.panelRovn);
+                Graphics grfxVztahRovn = Graphics.FromImage(bitmapy.panelRovn);
                 grfxVztah.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 grfxVztahRovn.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 KrVztah(SpojujiciCara(cislo, true, false), grfxVztah, grfxVztahRovn);
@@ -2609,7 +2609,7 @@ namespace Rodokmen2
             NastavitPriznakyNenakresleno();
             if (bitmapy.panelDolni != null)
             {
-                Graphics grfxDolni = Graphics.FromImage((Image)bitmapy.panelDolni);
+                Graphics grfxDolni = Graphics.FromImage(bitmapy.panelDolni);
                 grfxDolni.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
                 KrDolni(grfxDolni);
             }

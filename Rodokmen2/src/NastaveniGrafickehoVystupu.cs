@@ -288,7 +288,7 @@ namespace Rodokmen2
 
 			// vztahy k předkům
 			this.checkBoxNahraditBarvuPismaKPredkum.Checked = this.vztahyKPredkum.nahraditBarvuPisma;
-			this.numericUpDownMezeraOkoloKPredkum.Value = (decimal)this.vztahyKPredkum.mezeraMeziTextemAKrajem;
+			this.numericUpDownMezeraOkoloKPredkum.Value = this.vztahyKPredkum.mezeraMeziTextemAKrajem;
 			this.textBoxmezeraNahoreKPredkum.Text = this.vztahyKPredkum.mezeraNahore.ToString();
 			this.textBoxMezeraDoleKPredkum.Text = this.vztahyKPredkum.mezeraDole.ToString();
 			this.checkBoxKrRamKPredkum.Checked = this.vztahyKPredkum.kresliRam;
@@ -317,17 +317,17 @@ namespace Rodokmen2
 			this.checkBoxKrRamSpec.Checked = this.specVztahy.kresliRam;
 			this.checkBoxKrPodkladSpec.Checked = this.specVztahy.kresliPodklad;
 			this.checkBoxKrJenPodTextSpec.Checked = this.specVztahy.kreslitRamAPodkladJenPodText;
-			this.numericUpDownMezeraOkoloSpec.Value = (decimal)this.specVztahy.mezeraTextKraj;
+			this.numericUpDownMezeraOkoloSpec.Value = this.specVztahy.mezeraTextKraj;
 
 			// pozadi
 			this.checkBoxKrRamPozadi.Checked = this.pozadi.kresliRam;
 			this.checkBoxKrPodkladPozadi.Checked = this.pozadi.kresliPodklad;
 			this.checkBoxKrPodkladNadpisu.Checked = this.pozadi.kresliPodkladPisma;
 			this.checkBoxKrRamNadpisu.Checked = this.pozadi.kresliRamPisma;
-			this.numericUpDownMezeraNadNadpisem.Value = (decimal)this.pozadi.mezeraNadNadpisem;
-			this.numericUpDownMezeryZbyle.Value = (decimal)this.pozadi.mezeraNaKraji;
-			this.numericUpDownMezeraPodNadpisem.Value = (decimal)this.pozadi.mezeraPodNadpisem;
-			this.numericUpDownMezeraOkoloNadpisu.Value = (decimal)this.pozadi.mezeraTextRamPisma;
+			this.numericUpDownMezeraNadNadpisem.Value = this.pozadi.mezeraNadNadpisem;
+			this.numericUpDownMezeryZbyle.Value = this.pozadi.mezeraNaKraji;
+			this.numericUpDownMezeraPodNadpisem.Value = this.pozadi.mezeraPodNadpisem;
+			this.numericUpDownMezeraOkoloNadpisu.Value = this.pozadi.mezeraTextRamPisma;
 			this.checkBoxKreslitNadpis.Checked = this.pozadi.vypsatNadpis;
 		}
 
@@ -342,7 +342,7 @@ namespace Rodokmen2
 			// settings as they were
 			try
 			{
-				float zoom = (float)Convert.ToSingle(textBoxZoomZnak.Text);
+				float zoom = Convert.ToSingle(textBoxZoomZnak.Text);
 				if (zoom <= 0) throw new Exception("Záporné číslo");
 				this.znakOsoby.zoom = zoom;
 			}
@@ -419,7 +419,7 @@ namespace Rodokmen2
 			this.spojCary.caraPodDolniCislo = this.pictureBoxExportCaryPodDolni.obr;
 			try
 			{
-				this.spojCary.zoomCarPod = (float)Convert.ToSingle(this.textBoxZoomCaryPod.Text);
+				this.spojCary.zoomCarPod = Convert.ToSingle(this.textBoxZoomCaryPod.Text);
 				if(this.spojCary.zoomCarPod <= 0) throw new Exception();
 			}
 			catch
@@ -474,7 +474,7 @@ namespace Rodokmen2
 			this.spojCary.caraRovnPravaCislo = this.pictureBoxExportCaraPrava.obr;
 			try
 			{
-				this.spojCary.zoomCarRovn = (float)Convert.ToSingle(this.textBoxZoomCara.Text);
+				this.spojCary.zoomCarRovn = Convert.ToSingle(this.textBoxZoomCara.Text);
 				if(this.spojCary.zoomCarRovn <= 0) throw new Exception();
 			}
 			catch
@@ -522,7 +522,7 @@ namespace Rodokmen2
 			this.spojCary.caraNadDolniCislo = this.pictureBoxExportCaryNadDolni.obr;
 			try
 			{
-				this.spojCary.zoomCarNad = (float)Convert.ToSingle(this.textBoxZoomCaryNad.Text);
+				this.spojCary.zoomCarNad = Convert.ToSingle(this.textBoxZoomCaryNad.Text);
 				if(this.spojCary.zoomCarNad <= 0) throw new Exception();
 			}
 			catch
@@ -569,7 +569,7 @@ namespace Rodokmen2
 			this.specVztahy.nahraditBarvuPisma = this.checkBoxNahraditBarvuPismaSpec.Checked;
 			try
 			{
-				this.specVztahy.zoom = (float)Convert.ToSingle(this.textBoxZoomSpec.Text);
+				this.specVztahy.zoom = Convert.ToSingle(this.textBoxZoomSpec.Text);
 				if(this.specVztahy.zoom <= 0) throw new Exception();
 			}
 			catch
@@ -582,7 +582,7 @@ namespace Rodokmen2
 			}
 			try
 			{
-				this.specVztahy.velIkony.Width = (int)Convert.ToInt32(this.textBoxWIkonaSpec.Text);
+				this.specVztahy.velIkony.Width = Convert.ToInt32(this.textBoxWIkonaSpec.Text);
 				if(this.specVztahy.velIkony.Width < 0) throw new Exception();
 			}
 			catch
@@ -595,7 +595,7 @@ namespace Rodokmen2
 			}
 			try
 			{
-				this.specVztahy.velIkony.Height = (int)Convert.ToInt32(this.textBoxHIkonaSpec.Text);
+				this.specVztahy.velIkony.Height = Convert.ToInt32(this.textBoxHIkonaSpec.Text);
 				if(this.specVztahy.velIkony.Height < 0) throw new Exception();
 			}
 			catch
@@ -651,8 +651,7 @@ namespace Rodokmen2
 			{				
 				throw new Exception("noFileSelected");
 			}
-			string nazevSouboru = fileDialog.FileName;
-			this.Nacti(nazevSouboru, false);
+			this.Nacti(fileDialog.FileName, false);
 		}
 
 		public void Nacti(string cesta, bool systemovy)

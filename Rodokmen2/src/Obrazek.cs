@@ -55,7 +55,7 @@ namespace Rodokmen2
         Size nova = new Size( prostor, (int)(((double)prostor) / velkyObr.Width * velkyObr.Height) );
         if ( velkyObr.Width < velkyObr.Height )
         {
-          nova = new Size( (int)(((double)prostor) / (double)velkyObr.Height * (double)velkyObr.Width), prostor );
+          nova = new Size( (int)(((double)prostor) / velkyObr.Height * velkyObr.Width), prostor );
         }
 
         // kdyz uz obrazek samotny je mensi nez miniatura, ukladat miniaturu zbytecne
@@ -209,7 +209,7 @@ namespace Rodokmen2
         memStreamLepsi.SetLength( 0 );
         memStreamLepsi.Seek( 0, SeekOrigin.Begin );
         obr.Save( memStreamLepsi, ImageFormat.Jpeg );
-        double nasobic = Math.Sqrt( (double)maxVelikost / (double)memStreamLepsi.Length );
+        double nasobic = Math.Sqrt( (double)maxVelikost / memStreamLepsi.Length );
         // At a factor of 0.9 or more (about 247000 bytes or fewer after re-encoding) only the
         // re-encoded copy is kept, without resizing.
         if ( nasobic < 0.9 )

@@ -118,7 +118,7 @@ namespace Rodokmen2
         {
             // Inverse of pozice. With zoom 1.5, 150 becomes 100. Because both directions round, a
             // round trip can drift by one unit.
-            return (int)Math.Round((float)souradnice / nastaveni.zvetseni);
+            return (int)Math.Round(souradnice / nastaveni.zvetseni);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace Rodokmen2
         {
             // The cast to int truncates toward zero, so positive values snap down: with grid 10,
             // 27 becomes 20. Negative values snap up: -27 becomes -20.
-            return (int)(((float)souradnice / (float)nastaveni.mriz)) * nastaveni.mriz;
+            return (int)(((float)souradnice / nastaveni.mriz)) * nastaveni.mriz;
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Rodokmen2
         public int jenVelikost(int vstup)
         {
             // The product is computed in float before rounding. With factor 0.85, 20 becomes 17.
-            return (int)Math.Round((double)(vstup * velikost));
+            return (int)Math.Round(vstup * velikost);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Rodokmen2
         {
             // Same rescaling as jenVelikostExport, but without the size factor, and rounded to a
             // whole number.
-            return (int)Math.Round((float)vstup / nastaveni.VypocetZvetseni(nastaveni.mocnitelTisk) * nastaveni.zvetseni);
+            return (int)Math.Round(vstup / nastaveni.VypocetZvetseni(nastaveni.mocnitelTisk) * nastaveni.zvetseni);
         }
     }
 }

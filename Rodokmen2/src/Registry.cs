@@ -213,8 +213,7 @@ namespace Rodokmen2
 
     private static RegistryKey OtevriKlic( string podKlic )
     {
-      RegistryKey klic = Microsoft.Win32.Registry.CurrentUser.OpenSubKey( VratNazevklice( podKlic ) );
-      return klic;
+      return Microsoft.Win32.Registry.CurrentUser.OpenSubKey( VratNazevklice( podKlic ) );
     }
 
     private static string VratNazevklice( string podKlic )

@@ -20,8 +20,7 @@ namespace Rodokmen2
       IFormatter formatter = new BinaryFormatter();
       formatter.Serialize( stream, o );
       stream.Seek( 0, SeekOrigin.Begin );
-      Object o2 = formatter.Deserialize( stream );
-      return o2;
+      return formatter.Deserialize( stream );
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ namespace Rodokmen2
 						{
 								private string text = "nezadáno";
 								StringAlignment alignment;
-								int sirka = (int)10;
+								int sirka = 10;
 																
 								public JednaBunka(string text, StringAlignment alignment)
 								{
@@ -87,11 +87,9 @@ namespace Rodokmen2
 								{
 								  int levaVyska = 0;
 									int pravaVyska = 0;
-										SizeF velP;
 										// The left cell wraps to the label width and the right one
 										// to the value width; the row takes the taller of the two.
-										velP = grfx.MeasureString(leva, fonty.GetFont(FontStyle.Regular), sirkaLeve);
-										levaVyska = (int)velP.Height;
+										levaVyska = (int)grfx.MeasureString(leva, fonty.GetFont(FontStyle.Regular), sirkaLeve).Height;
 										pravaVyska = (int)grfx.MeasureString(prava, fonty.GetFont(pravaTucne ? FontStyle.Bold : FontStyle.Regular), sirkaPrave).Height;
 										return Math.Max(levaVyska, pravaVyska);
 								}
