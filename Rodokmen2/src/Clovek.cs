@@ -125,7 +125,7 @@ namespace Rodokmen2
         [NonSerialized]
         private bool mysStisknuta;
         [NonSerialized]
-        private Size koef;
+        private Size pocPoziceRodokmen;
         [NonSerialized]
         private Krok krokPosun;
         [NonSerialized]
@@ -499,15 +499,15 @@ namespace Rodokmen2
             int velikostCaryKresleni = prep.size(prep.tucne ? 2 : 1);
             Pen peroCerne = new Pen(stetecCerny, velikostCaryKresleni);
             // hledam posledni obrazek, ktery se ma zobrazit
-            int test = -1;
+            int indexObrazku = -1;
             for (int i = 0; i < obrazky.Count; i++)
             {
                 if (((Obr)obrazky[i]).zobrazit == true)
                 {
-                    test = i;
+                    indexObrazku = i;
                 }
             }
-            if (test == -1)
+            if (indexObrazku == -1)
             {
                 zobrObr = false;
             }
@@ -516,7 +516,7 @@ namespace Rodokmen2
                 zobrObr = true;
             }
             Graphics grfx;
-            if (test == -1)
+            if (indexObrazku == -1)
             {
                 // zobrazuji normalni znak
                 Point[] body;
@@ -533,8 +533,8 @@ namespace Rodokmen2
 						// The man's square uses a doubled stroke because half of the rectangle's
 						// outline falls outside the bitmap edge at 0,0.
 						velikostCaryKresleni *= 2;
-                        Pen penoblue = new Pen(stetecCerny, velikostCaryKresleni);
-                        grfx.DrawRectangle(penoblue, 0, 0, prep.size(20), prep.size(20));
+                        Pen peroCerneDvojite = new Pen(stetecCerny, velikostCaryKresleni);
+                        grfx.DrawRectangle(peroCerneDvojite, 0, 0, prep.size(20), prep.size(20));
                         break;
                     case Pohlavi.zena:
                         grfx.DrawEllipse(peroCerne, velikostCaryKresleni / 2, velikostCaryKresleni / 2,
@@ -575,31 +575,31 @@ namespace Rodokmen2
             {
                 // Edge lengths of the picture box in unscaled units for each index of
                 // velObrMistoZnaku; an index outside 0-8 throws.
-                int[] praznyRozmerZnakuTopan = { 20, 33, 45, 58, 74, 98, 130, 170, 210 };
-                rozmeryZnakuSObr = new Size(prep.size(praznyRozmerZnakuTopan[velObrMistoZnaku]), prep.size(praznyRozmerZnakuTopan[velObrMistoZnaku]));
+                int[] rozmeryObr = { 20, 33, 45, 58, 74, 98, 130, 170, 210 };
+                rozmeryZnakuSObr = new Size(prep.size(rozmeryObr[velObrMistoZnaku]), prep.size(rozmeryObr[velObrMistoZnaku]));
                 // zobrazuji obrazek
-                System.Drawing.Image obrNaRojekt = ((Obr)obrazky[test]).obr.GetObrPodleVelikosti(panelZnak.Size);
+                System.Drawing.Image obrazek = ((Obr)obrazky[indexObrazku]).obr.GetObrPodleVelikosti(panelZnak.Size);
                 // The picture size is taken in inches (pixels over DPI), and the scale factor is
                 // the smaller of the two ratios, so the picture fits the box without changing its
                 // aspect ratio.
-                SizeF veliObrNPStoupani73 = new SizeF(obrNaRojekt.Width / obrNaRojekt.HorizontalResolution, obrNaRojekt.Height / obrNaRojekt.VerticalResolution);
-                float koeficientZmSir = (float)Math.Min(rozmeryZnakuSObr.Width / veliObrNPStoupani73.Width, rozmeryZnakuSObr.Height / veliObrNPStoupani73.Height);
-                veliObrNPStoupani73.Width *= koeficientZmSir;
-                veliObrNPStoupani73.Height *= koeficientZmSir;
+                SizeF velikostObr = new SizeF(obrazek.Width / obrazek.HorizontalResolution, obrazek.Height / obrazek.VerticalResolution);
+                float koeficient = Math.Min(rozmeryZnakuSObr.Width / velikostObr.Width, rozmeryZnakuSObr.Height / velikostObr.Height);
+                velikostObr.Width *= koeficient;
+                velikostObr.Height *= koeficient;
                 // kontrola minimalniho rozmeru
-                veliObrNPStoupani73.Width = veliObrNPStoupani73.Width < prep.size(10) ? prep.size(10) : veliObrNPStoupani73.Width;
-                veliObrNPStoupani73.Height = veliObrNPStoupani73.Height < prep.size(10) ? prep.size(10) : veliObrNPStoupani73.Height;
-                panelZnak.Size = new Size((int)veliObrNPStoupani73.Width, (int)veliObrNPStoupani73.Height);
+                velikostObr.Width = velikostObr.Width < prep.size(10) ? prep.size(10) : velikostObr.Width;
+                velikostObr.Height = velikostObr.Height < prep.size(10) ? prep.size(10) : velikostObr.Height;
+                panelZnak.Size = new Size((int)velikostObr.Width, (int)velikostObr.Height);
                 bitmapaPanelZnak = new Bitmap(panelZnak.Width, panelZnak.Height);
                 grfx = Graphics.FromImage(bitmapaPanelZnak);
                 panelZnak.Location = new Point(prep.pozice(x) - panelZnak.Size.Width / 2, prep.pozice(y));
 
                 grfx.Clear(Color.White);
-                grfx.DrawImage(obrNaRojekt, 0, 0, veliObrNPStoupani73.Width, veliObrNPStoupani73.Height);
+                grfx.DrawImage(obrazek, 0, 0, velikostObr.Width, velikostObr.Height);
             }
             // The full diagonal cross is drawn only over a symbol; a picture gets a small crossed
             // square in its lower left corner instead, further down.
-            if (zemrel && prep.nastaveni.skrtatMrtve && test == -1) // jestlize je mrtvy, udelam mu krizek
+            if (zemrel && prep.nastaveni.skrtatMrtve && indexObrazku == -1) // jestlize je mrtvy, udelam mu krizek
             {
                 // preskrtnuti znaku krizkem
                 grfx.DrawLine(peroCerne, 1, 1, panelZnak.Size.Width - 1, panelZnak.Size.Height - 1);
@@ -616,7 +616,7 @@ namespace Rodokmen2
                 {
                     SizeF stringVelikost = grfx.MeasureString(Convert.ToString(vek), fontik);
                     velVek = stringVelikost.ToSize();
-                    if (test == -1)
+                    if (indexObrazku == -1)
                     {
                         grfx.FillRectangle(new SolidBrush(Color.FromArgb(200, Color.White)), panelZnak.Width / 2 - (int)(velVek.Width / 2.0), panelZnak.Height / 2 - (int)(velVek.Height / 2.0), velVek.Width, velVek.Height);
                         grfx.DrawString(Convert.ToString(vek), fontik, stetecCerny, (float)(panelZnak.Width / 2), (float)(panelZnak.Height / 2), stringFormatCenter);
@@ -639,7 +639,7 @@ namespace Rodokmen2
 
 
             }
-            if (zemrel && prep.nastaveni.skrtatMrtve && test != -1)
+            if (zemrel && prep.nastaveni.skrtatMrtve && indexObrazku != -1)
             {
                 // krizek v rohu obrazku
                 Rectangle obdelnik = new Rectangle(0, panelZnak.Height - velVek.Height,
@@ -735,11 +735,11 @@ namespace Rodokmen2
 			{
 				try
 				{
-					DateTime dtDCislo = VytahniDatum(hodnotyCasu[0]);
-					DateTime timeSpan = DateTime.Now.AddTicks(-1 * dtDCislo.Ticks);
+					DateTime datumNarozeni = VytahniDatum(hodnotyCasu[0]);
+					DateTime rozp = DateTime.Now.AddTicks(-1 * datumNarozeni.Ticks);
 					// Counts the same way from the current time for a living person; a birth date
 					// that lies in the future throws and gives -1.
-					vek = timeSpan.Year - 1;
+					vek = rozp.Year - 1;
 				}
 				catch
 				{
@@ -890,13 +890,13 @@ namespace Rodokmen2
 							int pozice = 0;
 
 							// vytvorim string
-							string cosemam = "";
+							string textVztahu = "";
 							for (int k = 0; k < 3; k++)
 							{
 								// mezi prvni a druhou hodnotu vlozim pomlcku
 								if (k == 1 && vztah.zobrazit[0] == true && vztah.zobrazit[1] == true)
-									cosemam += "- ";
-								cosemam += vztah.zobrazit[k] ? vztah.hodnotyStr[k] + " " : "";
+									textVztahu += "- ";
+								textVztahu += vztah.zobrazit[k] ? vztah.hodnotyStr[k] + " " : "";
 							}
 							if (vztah.zarovnani == Zarovnani.vlevo)
 							{
@@ -914,7 +914,7 @@ namespace Rodokmen2
 								pozice = x1 - panelVztah.Location.X + (x2 - x1) / 2;
 							}
 
-							grfxVztah.DrawString(cosemam, font, stetec, pozice, 0, sf);
+							grfxVztah.DrawString(textVztahu, font, stetec, pozice, 0, sf);
 						}
 					}
 				}
@@ -1061,22 +1061,22 @@ namespace Rodokmen2
         /// </summary>
         public bool JsemVidet(Rectangle vyrez)
         {
-            Rectangle vum = new Rectangle();
+            Rectangle oblast = new Rectangle();
             Panel panelZnak = panely.panelZnak;
             Panel panelPopis = panely.panelPopis;
-            vum.X = panelPopis.Location.X;
-            vum.Width = panelPopis.Size.Width;
+            oblast.X = panelPopis.Location.X;
+            oblast.Width = panelPopis.Size.Width;
             if (panelZnak.Height > 0)
             {
-                vum.Y = panelZnak.Location.Y;
-                vum.Height = panelZnak.Height + panelPopis.Height;
+                oblast.Y = panelZnak.Location.Y;
+                oblast.Height = panelZnak.Height + panelPopis.Height;
             }
             else
             {
-                vum.Y = panelPopis.Location.Y;
-                vum.Height = panelPopis.Height;
+                oblast.Y = panelPopis.Location.Y;
+                oblast.Height = panelPopis.Height;
             }
-            Rectangle test = Rectangle.Intersect(vum, vyrez);
+            Rectangle test = Rectangle.Intersect(oblast, vyrez);
             if (test.Width > 0 && test.Height > 0)
             {
                 return true;
@@ -1148,8 +1148,8 @@ namespace Rodokmen2
             }
             // zjisteni minX, maxX a maxY pro vodorovnou caru z partneru a deti
             Panel panR = databaze[partneri[0]].panely.panelPopis;
-            int simpSum = prep.pozice(14);
-            y = panR.Location.Y + panR.Size.Height + simpSum;
+            int mezera = prep.pozice(14);
+            y = panR.Location.Y + panR.Size.Height + mezera;
             // Starts both x1 and x2 at the first partner, then widens them to cover every partner
             // and child, so the line stretches from the leftmost member of the family to the
             // rightmost.
@@ -1158,7 +1158,7 @@ namespace Rodokmen2
             {
                 panR = databaze[partneri[i]].panely.panelPopis;
 
-                int tmp = panR.Location.Y + panR.Size.Height + simpSum;
+                int tmp = panR.Location.Y + panR.Size.Height + mezera;
                 if (tmp > y)
                 {
                     y = tmp;
@@ -1287,10 +1287,10 @@ namespace Rodokmen2
 
 				bool bezKroku = false;
 
-				bool zavolatBVV = true;
+				bool ukoncitUrcovani = true;
 
 				// Choosing the source person again only shows an error, and the pick mode still
-				// ends below because zavolatBVV stays true.
+				// ends below because ukoncitUrcovani stays true.
 				if (zdroj == this.cislo)
 				{
 					MessageBox.Show("Nelze určit, přemístit nebo odstranit vztah mezi jednou a tou samou osobou.", "Chyba vytváření vztahu",
@@ -1431,11 +1431,11 @@ namespace Rodokmen2
 					if ((staryVztah = this.databaze.existujeVztah(cislo, zdroj, true)) != null)
 					{
 						// Moving happens in two clicks: the first removes the relation and
-						// switches to picking the target, with zavolatBVV false so pick mode stays
+						// switches to picking the target, with ukoncitUrcovani false so pick mode stays
 						// on.
 						this.databaze.urcovatVztah.typ = UrcovatVztah.UrcovatVztahTyp.premisteniSpecKam;
 						this.databaze.urcovatVztah.premistovanyVztah = staryVztah;
-						zavolatBVV = false;
+						ukoncitUrcovani = false;
 						this.databaze.odeberVztah(staryVztah.partner1, staryVztah.partner2, true);
 					}
 					else
@@ -1473,7 +1473,7 @@ namespace Rodokmen2
 							MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
-				if (zavolatBVV)
+				if (ukoncitUrcovani)
 				{
 					this.databaze.urcovatVztah.Urcovat = false;
 				}
@@ -1520,7 +1520,7 @@ namespace Rodokmen2
                     databaze.Prekresli(false);
                 }
                 // pozice mysi v souradnicich rodokmenu
-                this.koef = new Size(prep.zpetPozice(e.X), prep.zpetPozice(e.Y));
+                this.pocPoziceRodokmen = new Size(prep.zpetPozice(e.X), prep.zpetPozice(e.Y));
                 // nastavim krok (pokud se budu hejbat) pro zaznamenani akce
                 krokPosun = databaze.KrokZOznacenych("Posun");
                 // zanuluju promennou urcujici, jestli doslo k posunu
@@ -1629,9 +1629,9 @@ namespace Rodokmen2
             if (e.Button == MouseButtons.Left && mysStisknuta == true && Control.ModifierKeys == Keys.None)
             {
                 // posun mysi prepocteny na rastrovou mrizku
-                if (prep.mrizka(prep.zpetPozice(e.X) - koef.Width) != 0 || prep.mrizka(prep.zpetPozice(e.Y) - koef.Height) != 0)
+                if (prep.mrizka(prep.zpetPozice(e.X) - pocPoziceRodokmen.Width) != 0 || prep.mrizka(prep.zpetPozice(e.Y) - pocPoziceRodokmen.Height) != 0)
                 {
-					this.databaze.PosunOznacene(prep.mrizka(prep.zpetPozice(e.X) - this.koef.Width), prep.mrizka(prep.zpetPozice(e.Y) - this.koef.Height));
+					this.databaze.PosunOznacene(prep.mrizka(prep.zpetPozice(e.X) - this.pocPoziceRodokmen.Width), prep.mrizka(prep.zpetPozice(e.Y) - this.pocPoziceRodokmen.Height));
 					this.databaze.PrekresliOznacene();
                     databaze.DataZmenena();
                     // Lines are hidden and panel redraws stopped only on the first real move of a
@@ -1712,10 +1712,10 @@ namespace Rodokmen2
                 tmp.Y += 10;
                 tmp.Height -= 20;
             }
-            Rectangle unionPanel = Rectangle.Intersect(vyber, tmp);
+            Rectangle prunik = Rectangle.Intersect(vyber, tmp);
             // Rectangle.Intersect gives an empty rectangle when there is no overlap; any non-zero
             // side counts as a hit.
-            if (unionPanel.Width != 0 || unionPanel.Height != 0)
+            if (prunik.Width != 0 || prunik.Height != 0)
             {
                 return true;
             }
@@ -1889,12 +1889,12 @@ namespace Rodokmen2
 							vztTMP.hodnotyStr[1] = "";
 							vztTMP.zobrazit[1] = false;
 						}
-						Vztah VZTAHPUV = databaze.existujeVztah(p1, p2, false);
+						Vztah puvodniVztah = databaze.existujeVztah(p1, p2, false);
 
-						if (VZTAHPUV != null)
+						if (puvodniVztah != null)
 						{
 							Krok.DilciKrok kr = new Krok.DilciKrok();
-							kr.PridejVztah(VZTAHPUV);
+							kr.PridejVztah(puvodniVztah);
 							kr.zpet = new Krok.DilciKrok.Delegat(databaze.UpravKrokBezObrazku);
 							kr.vpred = new Krok.DilciKrok.Delegat(databaze.UpravKrokBezObrazku);
 							krok.dilciKroky.Add(kr);
@@ -1920,9 +1920,9 @@ namespace Rodokmen2
 					int p1 = ((VztahListBox)vv.listBox1.Items[i]).vztah.partner1;
 					int p2 = ((VztahListBox)vv.listBox1.Items[i]).vztah.partner2;
 					Vztah vztTMP = ((VztahListBox)vv.listBox1.Items[i]).vztah;
-					Vztah VZTAHPUV = databaze.existujeVztah(p1, p2, true);
+					Vztah puvodniVztah = databaze.existujeVztah(p1, p2, true);
 					Krok.DilciKrok kr = new Krok.DilciKrok();
-					kr.PridejVztah(VZTAHPUV);
+					kr.PridejVztah(puvodniVztah);
 					kr.zpet = new Krok.DilciKrok.Delegat(databaze.UpravKrokBezObrazku);
 					kr.vpred = new Krok.DilciKrok.Delegat(databaze.UpravKrokBezObrazku);
 					krok.dilciKroky.Add(kr);
@@ -2052,10 +2052,10 @@ namespace Rodokmen2
             predek = databaze.NovyClovek(Pohlavi.zena, prep.mrizka(x), prep.mrizka(y), -1, -1, panel, prep.nastaveni,false);
             if (!bezPopiskuBezRychleZmeny)
             {
-                databaze[databaze.pocetLidi - 1].hodnotyStr[1] = "Nový";
-                databaze[databaze.pocetLidi - 1].hodnotyStr[4] = "rodič";
-                databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-                databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+                databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = "Nový";
+                databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = "rodič";
+                databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+                databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             }
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
@@ -2083,10 +2083,10 @@ namespace Rodokmen2
 			databaze.NovyClovek(Pohlavi.muz, prep.mrizka(x), prep.mrizka(y), -1, predek, panel, prep.nastaveni,false);
             if (!bezPopiskuBezRychleZmeny)
             {
-                databaze[databaze.pocetLidi - 1].hodnotyStr[1] = "Nový";
-				databaze[databaze.pocetLidi - 1].hodnotyStr[4] = "rodič";
-				databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-				databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+                databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = "Nový";
+				databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = "rodič";
+				databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+				databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             }
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
@@ -2140,10 +2140,10 @@ namespace Rodokmen2
             int y = this.y;
             KontrolaSouradnic(ref x, ref y, false);
             databaze.NovyClovek(pohl, prep.mrizka(x), prep.mrizka(y), -1, cislo, panel, prep.nastaveni,false);
-			databaze[databaze.pocetLidi - 1].hodnotyStr[1] = jmeno;
-			databaze[databaze.pocetLidi - 1].hodnotyStr[4] = poznamka;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = jmeno;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = poznamka;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
             databaze.KontrolaPozice();
@@ -2167,10 +2167,10 @@ namespace Rodokmen2
             int y = this.y + 100;
             KontrolaSouradnic(ref x, ref y, true);
             databaze.NovyClovek(Pohlavi.muz, prep.mrizka(x), prep.mrizka(y), cislo, -1, panel, prep.nastaveni, false);
-			databaze[databaze.pocetLidi - 1].hodnotyStr[1] = "Nový";
-			databaze[databaze.pocetLidi - 1].hodnotyStr[4] = "syn";
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = "Nový";
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = "syn";
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
             databaze.KontrolaPozice();
@@ -2195,10 +2195,10 @@ namespace Rodokmen2
             int y = this.y + 100;
             KontrolaSouradnic(ref x, ref y, true);
 			databaze.NovyClovek(Pohlavi.zena, prep.mrizka(x), prep.mrizka(y), cislo, -1, panel, prep.nastaveni, false);
-			databaze[databaze.pocetLidi - 1].hodnotyStr[1] = "Nová";
-			databaze[databaze.pocetLidi - 1].hodnotyStr[4] = "dcera";
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = "Nová";
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = "dcera";
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
             databaze.KontrolaPozice();
@@ -2221,10 +2221,10 @@ namespace Rodokmen2
             int y = this.y + 100;
             KontrolaSouradnic(ref x, ref y, true);
             databaze.NovyClovek(Pohlavi.zvire, prep.mrizka(x), prep.mrizka(y), cislo, -1, panel, prep.nastaveni,false);
-			databaze[databaze.pocetLidi - 1].hodnotyStr[1] = "Nové";
-			databaze[databaze.pocetLidi - 1].hodnotyStr[4] = "zvíře";
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = "Nové";
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = "zvíře";
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
             databaze.KontrolaPozice();
@@ -2255,20 +2255,20 @@ namespace Rodokmen2
                 NoviRodice(true);
             }
             string jmeno = "Nová";
-			string puvodni = "sestra";
+			string prijmeni = "sestra";
             if (pohlavi == Pohlavi.muz)
             {
                 jmeno = "Nový";
-                puvodni = "bratr";
+                prijmeni = "bratr";
             }
 			int x = this.x + 150;
             int y = this.y;
             KontrolaSouradnic(ref x, ref y, false);
             databaze.NovyClovek(pohlavi, prep.mrizka(x), prep.mrizka(y), predek, -1, panel, prep.nastaveni,false);
-			databaze[databaze.pocetLidi - 1].hodnotyStr[1] = jmeno;
-			databaze[databaze.pocetLidi - 1].hodnotyStr[4] = puvodni;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 1] = true;
-			databaze[databaze.pocetLidi - 1].vykreslit[0, 4] = true;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.jmeno] = jmeno;
+			databaze[databaze.pocetLidi - 1].hodnotyStr[(int)Radky.pravni] = prijmeni;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+			databaze[databaze.pocetLidi - 1].vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             databaze[databaze.pocetLidi - 1].Oznaceno = true;
             databaze[databaze.pocetLidi - 1].TextKVypsaniPopis();
             databaze.KontrolaPozice();

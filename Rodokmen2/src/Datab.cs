@@ -1343,7 +1343,7 @@ namespace Rodokmen2
         public void NastavDostupnostTlacitekVlozitAtdCloveci()
         {
             int pocet = OznacenoPocet();
-            bool kopVyrVahl = pocet > 0;
+            bool lzeKopirovat = pocet > 0;
             bool vlozit = Static.schranka.osoby.Count > 0;
             bool lzeZmenu = pocet == 1;
             FormRP f = (FormRP)formChild.MdiParent;
@@ -1351,7 +1351,7 @@ namespace Rodokmen2
             // whatever is selected.
             if (zobrazenPanelRychlaZmena == true)
             {
-                kopVyrVahl = false;
+                lzeKopirovat = false;
                 vlozit = false;
                 lzeZmenu = false;
                 f.vybratVšeToolStripMenuItem.Enabled = false;
@@ -1359,8 +1359,8 @@ namespace Rodokmen2
             else
                 f.vybratVšeToolStripMenuItem.Enabled = true;
 
-            f.toolStripButton17.Enabled = kopVyrVahl;
-            f.toolStripButton18.Enabled = kopVyrVahl;
+            f.toolStripButton17.Enabled = lzeKopirovat;
+            f.toolStripButton18.Enabled = lzeKopirovat;
             f.toolStripButton19.Enabled = vlozit;
 
             // The size and bold checks show a single person's values. With several selected, bold
@@ -1387,22 +1387,22 @@ namespace Rodokmen2
                 f.normálníToolStripMenuItem3.Checked = f.normálníToolStripMenuItem2.Checked = false;
                 f.většíToolStripMenuItem2.Checked = f.většíToolStripMenuItem.Checked = false;
                 f.největšíToolStripMenuItem1.Checked = f.největšíToolStripMenuItem.Checked = false;
-                if (kopVyrVahl)
+                if (lzeKopirovat)
                     f.toolStripButton8.Checked = f.tučněToolStripMenuItem.Checked = GetCloveka(false).prep.tucne;
                 else
                     f.toolStripButton8.Checked = f.tučněToolStripMenuItem.Checked = false;
             }
 
-            f.vyjmoutToolStripMenuItem.Enabled = kopVyrVahl;
-            f.kopírovatToolStripMenuItem.Enabled = kopVyrVahl;
+            f.vyjmoutToolStripMenuItem.Enabled = lzeKopirovat;
+            f.kopírovatToolStripMenuItem.Enabled = lzeKopirovat;
             f.vložitToolStripMenuItem.Enabled = vlozit;
-            f.odstranitToolStripMenuItem.Enabled = kopVyrVahl;
+            f.odstranitToolStripMenuItem.Enabled = lzeKopirovat;
 
             f.přidatToolStripMenuItem.Enabled = lzeZmenu;
             f.odebratVztahToolStripMenuItem.Enabled = lzeZmenu;
             f.přemístitSpeciálníVztahToolStripMenuItem.Enabled = lzeZmenu;
             f.určitVztahToolStripMenuItem.Enabled = lzeZmenu;
-            f.velikostTučněToolStripMenuItem.Enabled = kopVyrVahl;
+            f.velikostTučněToolStripMenuItem.Enabled = lzeKopirovat;
             f.jednoducháZměnaÚdajůToolStripMenuItem.Enabled = lzeZmenu;
             f.vlastnostiVztahůToolStripMenuItem.Enabled = lzeZmenu;
             f.vlastnostiToolStripMenuItem1.Enabled = lzeZmenu;
@@ -1415,8 +1415,8 @@ namespace Rodokmen2
             f.toolStripButton10.Enabled = lzeZmenu;
             f.toolStripButton9.Enabled = lzeZmenu;
             
-            f.toolStripButton8.Enabled = kopVyrVahl;
-            f.toolStripSplitButton3.Enabled = kopVyrVahl;
+            f.toolStripButton8.Enabled = lzeKopirovat;
+            f.toolStripSplitButton3.Enabled = lzeKopirovat;
             f.toolStripButton11.Enabled = lzeZmenu;
             f.toolStripButton2.Enabled = lzeZmenu;
         }

@@ -517,12 +517,12 @@ namespace Rodokmen2
 
 					// nacist velikosti data a nastaveni
 					StreamReader sr = new StreamReader(stream, Encoding.ASCII);
-					const byte DELKAHLAVICKY = 50;
-					int PoziceData = DELKAHLAVICKY;
+					const byte delkaHlavicky = 50;
+					int PoziceData = delkaHlavicky;
 					int velikostData = Convert.ToInt32(sr.ReadLine()); 
 					this.poziceNastaveni = PoziceData + velikostData;
 					this.delkaNastaveni = Convert.ToInt32(sr.ReadLine());
-					stream.Seek(DELKAHLAVICKY,SeekOrigin.Begin);
+					stream.Seek(delkaHlavicky,SeekOrigin.Begin);
 
 					// deserializace dat
 					IFormatter formatter = new BinaryFormatter();
@@ -902,9 +902,9 @@ namespace Rodokmen2
 
 		private void PridejSchemata(FileSystemInfo[] fileSystem, bool nastavitJakoSystemove)
 		{
-			foreach (FileSystemInfo key in fileSystem) 
+			foreach (FileSystemInfo polozka in fileSystem) 
 			{
-				FileInfo fileinfo = key as FileInfo;
+				FileInfo fileinfo = polozka as FileInfo;
 				if (fileinfo!=null)
 				{
 					try

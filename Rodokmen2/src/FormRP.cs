@@ -1497,10 +1497,10 @@ namespace Rodokmen2
             Clovek clovek = databaze[cislo];
             clovek.x = clovek.prep.mrizka(clovek.x);
             clovek.y = clovek.prep.mrizka(clovek.y);
-            clovek.hodnotyStr[1] = jmeno;
-            clovek.hodnotyStr[4] = prijmeni;
-            clovek.vykreslit[0, 1] = true;
-            clovek.vykreslit[0, 4] = true;
+            clovek.hodnotyStr[(int)Radky.jmeno] = jmeno;
+            clovek.hodnotyStr[(int)Radky.pravni] = prijmeni;
+            clovek.vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] = true;
+            clovek.vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni] = true;
             clovek.Oznaceno = true;
             clovek.TextKVypsaniPopis();
             databaze.KontrolaPozice();

@@ -147,8 +147,8 @@ namespace Rodokmen2
     {
       Image obr = Image.FromFile( cesta );
       obr.Dispose();
-      using ( FileStream divokyFStream = new FileStream( cesta, FileMode.Open, FileAccess.Read, FileShare.Read ) )
-        Nastav( divokyFStream );
+      using ( FileStream zdroj = new FileStream( cesta, FileMode.Open, FileAccess.Read, FileShare.Read ) )
+        Nastav( zdroj );
     }
 
     /// <summary>

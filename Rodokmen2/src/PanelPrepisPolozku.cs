@@ -24,7 +24,7 @@ namespace Rodokmen2
         {
             // An item gets a row if quick change is enabled for it or it is already drawn as a
             // label, but multiline items never get one, since a single-line box cannot hold them.
-            return (Popisky.vlastOsobyRychlaZmena[i] || (clovek.vykreslit[0, i] == true)) && !(Popisky.vlastOsobyViceradkove[i]);
+            return (Popisky.vlastOsobyRychlaZmena[i] || (clovek.vykreslit[(int)Sloupce.zacatek, i] == true)) && !(Popisky.vlastOsobyViceradkove[i]);
         }
         /// <summary>
         /// Builds the panel as rows of caption, tick and value. The rows are the shown text fields
@@ -72,13 +72,13 @@ namespace Rodokmen2
             
  
             Rectangle klientRect = clovek.databaze.formChild.ClientRectangle;
-            Point AutoScrollPosition = clovek.databaze.formChild.AutoScrollPosition;
+            Point poziceScrollu = clovek.databaze.formChild.AutoScrollPosition;
             {
                 Point poziceZ = new Point(panel.Location.X + panel.Size.Width, panel.Location.Y + panel.Size.Height);
                 // AutoScrollPosition reads back negative offsets but is set with positive ones,
                 // hence the negations.
-                Point poziceK = new Point(klientRect.Width - AutoScrollPosition.X, klientRect.Height - AutoScrollPosition.Y);
-                Point posun = new Point(-AutoScrollPosition.X, -AutoScrollPosition.Y);
+                Point poziceK = new Point(klientRect.Width - poziceScrollu.X, klientRect.Height - poziceScrollu.Y);
+                Point posun = new Point(-poziceScrollu.X, -poziceScrollu.Y);
                 if (poziceZ.X > poziceK.X)
                     posun.X += poziceZ.X - poziceK.X + 10;
                 if (poziceZ.Y > poziceK.Y)
@@ -169,7 +169,7 @@ namespace Rodokmen2
                 {
                     textBoxes[ii, 0].Text = Popisky.vlastOsoby[i];
                     textBoxes[ii, 1].Text = clovek.hodnotyStr[i];
-                    checkBoxes[ii].Checked = clovek.vykreslit[0, i];
+                    checkBoxes[ii].Checked = clovek.vykreslit[(int)Sloupce.zacatek, i];
                     ii++;
                 }
             }
@@ -332,7 +332,7 @@ namespace Rodokmen2
                     if (Zobrazit(i))
                     {
                         clovek.hodnotyStr[i] = textBoxes[ii, 1].Text;
-                        clovek.vykreslit[0,i] = checkBoxes[ii].Checked;
+                        clovek.vykreslit[(int)Sloupce.zacatek, i] = checkBoxes[ii].Checked;
                         ii++;
                     }
                 }
@@ -371,12 +371,12 @@ namespace Rodokmen2
             clovek.databaze.Prekresli(true);
             // The borderless 0×0 form is shown, closed and disposed at once, so it never stays on
             // screen.
-            Form nakaz = new Form();
-            nakaz.Size = new System.Drawing.Size(0, 0);
-            nakaz.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            nakaz.Show();
-            nakaz.Close();
-            nakaz.Dispose();
+            Form prazdneOkno = new Form();
+            prazdneOkno.Size = new System.Drawing.Size(0, 0);
+            prazdneOkno.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            prazdneOkno.Show();
+            prazdneOkno.Close();
+            prazdneOkno.Dispose();
 
         }
 

@@ -117,8 +117,8 @@ namespace Rodokmen2
       catch
       {
         // Falls back to the default custom colours of a new ColorDialog.
-        ColorDialog foldl = new ColorDialog();
-        vlastniBarvy = foldl.CustomColors;
+        ColorDialog dialogBarev = new ColorDialog();
+        vlastniBarvy = dialogBarev.CustomColors;
       }
     }
 
@@ -268,15 +268,15 @@ namespace Rodokmen2
           klic.SetValue( "zobrazovatToolTip", zobrazovatToolTip );
           klic.SetValue( "poVlozeniRychlaZmena", poVlozeniRychlaZmena );
 
-          using ( RegistryKey klicsvat = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "rychlaZmena" ) ) )
+          using ( RegistryKey klicRychlaZmena = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( VratNazevklice( "rychlaZmena" ) ) )
           {
             for ( int i = 0; i < Popisky.vlastOsobyRychlaZmena.Length; i++ )
             {
-              klicsvat.SetValue( "string" + i.ToString(), Popisky.vlastOsobyRychlaZmena[i] );
+              klicRychlaZmena.SetValue( "string" + i.ToString(), Popisky.vlastOsobyRychlaZmena[i] );
             }
             for ( int i = 0; i < Popisky.vlastDatumuRychlaZmena.Length; i++ )
             {
-              klicsvat.SetValue( "datum" + i.ToString(), Popisky.vlastDatumuRychlaZmena[i] );
+              klicRychlaZmena.SetValue( "datum" + i.ToString(), Popisky.vlastDatumuRychlaZmena[i] );
             }
           }
         }

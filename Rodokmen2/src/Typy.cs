@@ -15,7 +15,7 @@ namespace Rodokmen2
     /// <summary>
     /// Řádky hodnot osoby (index do hodnotyStr a vykreslit), viz Popisky.vlastOsoby.
     /// </summary>
-    public enum Radky { jmeno = 1, prijmeni = 3, pravni = 4 }
+    public enum Radky { jmeno = 1, rodnePrijmeni = 3, pravni = 4 }
 
     /// <summary>
     /// Sloupce pole vykreslit: 0 textové hodnoty.

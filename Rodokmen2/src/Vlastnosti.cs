@@ -49,11 +49,11 @@ namespace Rodokmen2
 										int x = 0;
 										if (alignment != StringAlignment.Center)
 										{
-												int OsaXStinu = 25;
+												int odsazeni = 25;
 												// Headings that are not centred start at 25 but move
 												// left so the text ends 5 px before the right edge.
 												// Negative results are clamped to 0 below.
-												x = Math.Min(OsaXStinu, sirkaLevy + sirkaPravy + mezeraUprostred - sirka - 5);
+												x = Math.Min(odsazeni, sirkaLevy + sirkaPravy + mezeraUprostred - sirka - 5);
 										}
 										else
 										{
@@ -133,13 +133,13 @@ namespace Rodokmen2
 										obrDleVelikosti = obrazek.GetObrPodleVelikosti(obdelnik.Size);
 										// Converts pixels to inches and scales to fit a square as
 										// wide as the row. For example, 400x300 at 96 dpi gives
-										// 4.17x3.13 in; with sirka 150, eq = min(36, 48) = 36, so
+										// 4.17x3.13 in; with sirka 150, meritko = min(36, 48) = 36, so
 										// the picture is 150x112 (ToSize truncates) at X = 0.
 										SizeF velikostObrazku = new SizeF(obrDleVelikosti.Width / obrDleVelikosti.HorizontalResolution,
 																										obrDleVelikosti.Height / obrDleVelikosti.VerticalResolution);
-										float eq = Math.Min(obdelnik.Width / velikostObrazku.Width, obdelnik.Height / velikostObrazku.Height);
-										velikostObrazku.Width *= eq;
-										velikostObrazku.Height *= eq;
+										float meritko = Math.Min(obdelnik.Width / velikostObrazku.Width, obdelnik.Height / velikostObrazku.Height);
+										velikostObrazku.Width *= meritko;
+										velikostObrazku.Height *= meritko;
 
 										// Never enlarges past the picture's own pixel width.
 										if (velikostObrazku.Width > obrDleVelikosti.Width)
@@ -455,15 +455,15 @@ namespace Rodokmen2
 						
 						Napsat1bunku("Definované vztahy", StringAlignment.Near);
 						Napsat2bunky("Celkem", datab.vztahy.Count.ToString(), false);
-						int[] spojitce = new int[2];
+						int[] pocetVztahu = new int[2];
 						for (int i = 0; i < datab.vztahy.Count; i++)
 						{
 								// Every type other than specialni is counted as a partner
 								// relationship.
-								spojitce[(((Vztah)datab.vztahy[i]).typ == TypVztahu.specialni? 1 : 0)]++;
+								pocetVztahu[(((Vztah)datab.vztahy[i]).typ == TypVztahu.specialni? 1 : 0)]++;
 						}
-						Napsat2bunky("Vztahy k partnerům", spojitce[0].ToString(), false);
-						Napsat2bunky("Speciální vztahy", spojitce[1].ToString(), false);
+						Napsat2bunky("Vztahy k partnerům", pocetVztahu[0].ToString(), false);
+						Napsat2bunky("Speciální vztahy", pocetVztahu[1].ToString(), false);
 						NapsatMezeru();
 						
 						int pocetObrazku = 0;
@@ -517,25 +517,25 @@ namespace Rodokmen2
 		private void Osoba(Clovek clovek)
 		{
 				// Counts only hodnotyStr fields that produced a row; date rows are not counted.
-				int ahead = 0;
+				int pocetVypsanych = 0;
 				for (int i = 0; i <= 8; i++)
 				{
 						// Fields 1, 3 and 4 show their value in bold.
-						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], i == 1 || i == 3 || i == 4)) ahead++;
+						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], i == (int)Radky.jmeno || i == (int)Radky.rodnePrijmeni || i == (int)Radky.pravni)) pocetVypsanych++;
 				}
 				Napsat2bunky(Popisky.vlastDatumu[0], clovek.hodnotyCasu[0], false);
 				for (int i = 9; i <= 10; i++)
 				{
-						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], false)) ahead++;
+						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], false)) pocetVypsanych++;
 				}
 				Napsat2bunky(Popisky.vlastDatumu[1], clovek.hodnotyCasu[1], false);
 				for (int i = 11; i <= 13; i++)
 				{
-						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], false)) ahead++;
+						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], false)) pocetVypsanych++;
 				}
 				for (int i = 14; i <= 20; i++)
 				{
-						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], false)) ahead++;
+						if (Napsat2bunky(Popisky.vlastOsoby[i], clovek.hodnotyStr[i], false)) pocetVypsanych++;
 				}
 				NapisVztahy(false, clovek);
 				NapisVztahy(true, clovek);
@@ -559,7 +559,7 @@ namespace Rodokmen2
 				}
 				// The hint appears only when exactly two fields were written and both vykreslit
 				// flags are set.
-				if (ahead == 2 && clovek.vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] && clovek.vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni])
+				if (pocetVypsanych == 2 && clovek.vykreslit[(int)Sloupce.zacatek, (int)Radky.jmeno] && clovek.vykreslit[(int)Sloupce.zacatek, (int)Radky.pravni])
 						NapsatNapovedu("Klikněte 2x na osobu pro nastavení dalších údajů.");
 				Nakresli();
 		}
@@ -600,7 +600,7 @@ namespace Rodokmen2
 						sirkaPrveBunky = Math.Max(sirkaPrveBunky, ((Radek)radky[i]).SirkaPrvniBunky(grfx, fonty));
 
 				
-				int sirkaPrvni = 0;
+				int sirkaDruheBunky = 0;
 				int mezeraUprostred = 4;
 				// Width available for rows: the dock width less fixed margins. For example, 187
 				// gives 150.
@@ -608,15 +608,15 @@ namespace Rodokmen2
 				// If the widest label needs more than half the current panel, both columns get
 				// equal halves: (150 − 4) / 2 = 73 each. Otherwise the label column gets its width
 				// + 3 and the value column the rest; a 40 px label gives 43 and 103. The left
-				// width is sirkaPrveBunky, and the right one is sirkaPrvni.
+				// width is sirkaPrveBunky, and the right one is sirkaDruheBunky.
 				if (sirkaPrveBunky > (panel.Width)/2)
 				{
-						sirkaPrvni = sirkaPrveBunky = (sirkaCele - mezeraUprostred) / 2;
+						sirkaDruheBunky = sirkaPrveBunky = (sirkaCele - mezeraUprostred) / 2;
 				}
 				else 
 				{
 						sirkaPrveBunky += 3;
-						sirkaPrvni = sirkaCele - sirkaPrveBunky - mezeraUprostred;
+						sirkaDruheBunky = sirkaCele - sirkaPrveBunky - mezeraUprostred;
 				}
 				int mezeraNad = 8;
 				int celkovaVyska = 0;
@@ -627,7 +627,7 @@ namespace Rodokmen2
 
 				for (int i = 0; i < radky.Count; i++)
 				{
-						poziceV[i + 1] = poziceV[i] + ((Radek)radky[i]).Vyska(grfx, sirkaPrveBunky, sirkaPrvni, mezeraUprostred, fonty) + mezeraNad;
+						poziceV[i + 1] = poziceV[i] + ((Radek)radky[i]).Vyska(grfx, sirkaPrveBunky, sirkaDruheBunky, mezeraUprostred, fonty) + mezeraNad;
 				}
 				celkovaVyska = poziceV[poziceV.Length - 1];
 				grfx.Dispose();
@@ -639,7 +639,7 @@ namespace Rodokmen2
 				
 				for (int i = 0; i < radky.Count; i++)
 				{
-						((Radek)radky[i]).Kresli(grfx, sirkaPrveBunky, sirkaPrvni, mezeraUprostred, fonty, poziceV[i], poziceV[i + 1] - poziceV[i]);
+						((Radek)radky[i]).Kresli(grfx, sirkaPrveBunky, sirkaDruheBunky, mezeraUprostred, fonty, poziceV[i], poziceV[i + 1] - poziceV[i]);
 				}
 				grfx.Dispose();
 				fonty.Dispose();
@@ -676,7 +676,7 @@ namespace Rodokmen2
 								// person.
 								int jinyInd = clovek.cislo == v.partner1 ? v.partner2 : v.partner1;
 								Napsat2bunky("Partner", clovek.databaze[jinyInd].hodnotyStr[(int)Radky.jmeno] + " "
-										+ clovek.databaze[jinyInd].hodnotyStr[(int)Radky.prijmeni] + " " + clovek.databaze[jinyInd].hodnotyStr[(int)Radky.pravni],
+										+ clovek.databaze[jinyInd].hodnotyStr[(int)Radky.rodnePrijmeni] + " " + clovek.databaze[jinyInd].hodnotyStr[(int)Radky.pravni],
 										true);
 								Napis1Vztah(v);
 								NapsatMezeru();
